@@ -1,0 +1,229 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Runtime.InteropServices;
+using System.IO;
+using System.Threading.Tasks;
+
+namespace ElveLia
+{
+	public class RtspOutputStream : Stream
+	{
+		private long _length;
+		private long _frameCount;
+		private byte[] bitmapBuf;
+		private byte[] alignedBitmapBuf;
+		private int bitmapBufPos;
+		private int width;
+		private int height;
+		private int stride;
+		private int alignedStride;
+		private PixelFormat pxFormat;
+		private FormMain FM;
+		private int PicBoxNum;
+
+		private double realFps;
+		private int targetFps;
+		private DateTime lastPicTimeForReduce;
+
+		public RtspOutputStream() : base()
+		{
+		}
+
+		public RtspOutputStream(int width, int height, PixelFormat pxFormat, FormMain f, int picBoxNum, int CamID) : base()
+		{
+			FM = f;
+			PicBoxNum = picBoxNum;
+			Init(width, height, pxFormat);
+			lastPicTimeForReduce = DateTime.Now;
+			targetFps = int.Parse(GlobalVar.CamList[CamID].Fps);
+		}
+
+
+		public void Init(int width, int height, PixelFormat pxFormat)
+		{
+			this.width = width;
+			this.height = height;
+			this.pxFormat = pxFormat;
+			CalcStride(width, pxFormat);
+
+#pragma warning disable 0618
+			bitmapBuf = new byte[height * stride];
+#pragma warning restore 0618
+
+			if (stride != alignedStride)
+			{
+
+#pragma warning disable 0618
+				alignedBitmapBuf  = new byte[height * alignedStride];
+#pragma warning restore 0618
+
+			}
+		}
+
+		private void CalcStride(int width, PixelFormat pxFormat)
+		{
+			int bitPerPixel = Image.GetPixelFormatSize(pxFormat);
+			stride = width * bitPerPixel / 8;
+			int a = stride % 4;
+			alignedStride = stride + (a == 0 ? 0 : 4 - a);
+		}
+
+
+		#region Stream Methods
+
+		public override bool CanRead
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public override bool CanSeek
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public override bool CanWrite
+		{
+			get
+			{
+				return true;
+			}
+		}
+
+		public override void Flush()
+		{
+		}
+
+		public override long Length
+		{
+			get
+			{
+				return _length;
+			}
+		}
+
+		public override long Position
+		{
+			get
+			{
+				return _length;
+			}
+
+			set
+			{
+				throw new NotSupportedException();
+			}
+		}
+
+		public override int Read(byte[] buffer, int offset, int count)
+		{
+			throw new NotSupportedException();
+		}
+
+		public override long Seek(long offset, SeekOrigin origin)
+		{
+			throw new NotSupportedException();
+		}
+
+		public override void SetLength(long value)
+		{
+			throw new NotSupportedException();
+		}
+
+		public override void Write(byte[] buffer, int offset, int count)
+		{
+			if (buffer == null)
+			{
+				throw new InvalidOperationException("Bitmap stream is not initialized");
+			}
+
+			while (count > 0 && FM.ApplicationAbortFlag == false)
+			{
+				// コピー可能なbyte数
+				int available = bitmapBuf.Length - bitmapBufPos;
+				if (count < available)
+				{
+					available = count;
+				}
+
+				// Bitmapバイトエリアにコピー
+				Buffer.BlockCopy(buffer, offset, bitmapBuf, bitmapBufPos, available);
+				bitmapBufPos += available;
+				_length += available;
+				offset += available;
+				count -= available;
+
+				// 1フレーム分のBitmapイメージが取れたら処理する
+				if (bitmapBufPos == bitmapBuf.Length)
+				{
+					byte[] bits = bitmapBuf;
+
+					// Strideが4の倍数に揃えられていない場合は、揃え直す
+					if (stride != alignedStride)
+					{
+						for (int i = 0; i < height; i++)
+						{
+							Buffer.BlockCopy(bitmapBuf, i * stride, alignedBitmapBuf, i * alignedStride, stride);
+						}
+						bits = alignedBitmapBuf;
+					}
+
+					// Pinning
+					// http://www.atmarkit.co.jp/fdotnet/netmemo/net005/net005.html
+					GCHandle h = GCHandle.Alloc(bits, GCHandleType.Pinned);
+					try
+					{
+						bool skipPicFlg = false;
+
+						TimeSpan ts2 = DateTime.Now - lastPicTimeForReduce;
+						if (targetFps <= 10 && ts2.TotalMilliseconds > 0 && realFps > 0)
+						{
+							realFps = 1000 / ts2.TotalMilliseconds;
+							if (realFps > targetFps * 1.6)
+							{
+								skipPicFlg = true;
+							}
+						}
+						else
+						{
+							realFps = 1;
+						}
+
+						if (skipPicFlg == false)
+						{
+							Bitmap bmp = new Bitmap(width, height, alignedStride, pxFormat, h.AddrOfPinnedObject());
+							FM.formMainProc.PicBoxBmp[PicBoxNum - 1] = (Bitmap)bmp.Clone();
+							bmp.Dispose();
+
+							Task.Run(() =>
+							{
+								FM.formMainProc.MakeEffectedPictureAsync(PicBoxNum);
+							});
+
+							lastPicTimeForReduce = DateTime.Now;
+						}
+
+						FM.lastPicTime[PicBoxNum - 1] = DateTime.Now;
+
+						FM.errCount[PicBoxNum - 1] = 0;
+					}
+					finally
+					{
+						h.Free();
+					}
+
+					_frameCount++;
+					bitmapBufPos = 0;
+				}
+			}
+		}
+
+		#endregion
+	}
+}
