@@ -146,7 +146,7 @@ namespace ElveLia
             iniPath = Application.LocalUserAppDataPath;
             // Drops the last folder of the per-user app data path, so the ini file and img folder
             // sit one level above it.
-            iniPath = iniPath.Substring(0, iniPath.LastIndexOf("\\"));
+            iniPath = System.IO.Path.GetDirectoryName(iniPath);
             iniSub = new IniFile(iniPath + "\\ElveLia.ini");
 
             //ツールボックス
@@ -171,7 +171,7 @@ namespace ElveLia
             }
 
             //背景画像設定
-            string bufImgPath = iniPath + "\\img\\";
+            string bufImgPath = System.IO.Path.Combine(iniPath, "img") + System.IO.Path.DirectorySeparatorChar;
             string fileName = "free-back-" + multiWindowIndex.ToString() + ".png";
             string argImg = bufImgPath + fileName;
 
@@ -554,7 +554,7 @@ namespace ElveLia
                             panelMain.BackgroundImage = (Bitmap)bmp2.Clone();
 
                             //ファイル名を作成
-                            string bufPath = iniPath + "\\img\\";
+                            string bufPath = System.IO.Path.Combine(iniPath, "img") + System.IO.Path.DirectorySeparatorChar;
                             string bufName = "free-back-" + multiWindowIndex.ToString() + ".png";
                             string bufFilePath = bufPath + bufName;
 
@@ -586,7 +586,7 @@ namespace ElveLia
             panelMain.BackgroundImage = null;
 
             //ファイル名を作成
-            string bufPath = iniPath + "\\img\\";
+            string bufPath = System.IO.Path.Combine(iniPath, "img") + System.IO.Path.DirectorySeparatorChar;
             string bufName = "free-back-" + multiWindowIndex.ToString() + ".png";
             string bufFilePath = bufPath + bufName;
 

@@ -64,6 +64,129 @@ namespace ElveLia {
 
 		}
 
+		void FormMain_Load(object sender, EventArgs e) {
+			// The licence grade sets CamMax, PicBoxMax, MultiWindowMax and CustomButtonMax.
+			GlobalVar.CheckLicense();
+
+			iniPath = Path.GetDirectoryName(Application.LocalUserAppDataPath);
+			iniSub = new IniFile(iniPath + "\\ElveLia.ini");
+			CryptoSub = new Crypto();
+			formMainProc = new FormMainProc(this);
+			formMainProc.LoadCamTypeList();
+			safeModeFlag = (GlobalVar.ModifierKey & Keys.Shift) == Keys.Shift;
+
+			pictureBoxs = new PictureBox[GlobalVar.PicBoxMaxMax];
+			titlePicBoxs = new PictureBox[GlobalVar.PicBoxMaxMax];
+			for (int i = 0; i < GlobalVar.PicBoxMaxMax; i++) {
+				msgPicBox[i] = "";
+				titleText[i] = "";
+				pictureBoxs[i] = new PictureBox();
+				pictureBoxs[i].Name = "PictureBox" + i;
+				pictureBoxs[i].BackColor = Color.Black;
+				pictureBoxs[i].Visible = false;
+				pictureBoxs[i].Paint += PictureBoxs_Paint;
+				pictureBoxs[i].Click += PictureBoxs_Click;
+				pictureBoxs[i].DoubleClick += PictureBoxs_DoubleClick;
+				pictureBoxs[i].MouseDown += PictureBoxs_MouseDown;
+				pictureBoxs[i].MouseMove += PictureBoxs_MouseMove;
+				pictureBoxs[i].MouseUp += PictureBoxs_MouseUp;
+				pictureBoxs[i].MouseWheel += PanelCamMain_MouseWheel;
+				panelCamMain.Controls.Add(pictureBoxs[i]);
+
+				titlePicBoxs[i] = new PictureBox();
+				titlePicBoxs[i].Name = "TitlePicBox" + i;
+				titlePicBoxs[i].BackColor = Color.WhiteSmoke;
+				titlePicBoxs[i].Visible = false;
+				titlePicBoxs[i].Click += TitlePicBoxs_Click;
+				titlePicBoxs[i].DoubleClick += TitlePicBoxs_DoubleClick;
+				titlePicBoxs[i].MouseDown += TitlePicBoxs_MouseDown;
+				titlePicBoxs[i].Paint += TitlePicBoxs_Paint;
+				panelCamMain.Controls.Add(titlePicBoxs[i]);
+			}
+
+			string[] ribbonTags = { "MW", "1x1", "2x1", "1x2", "2x2", "1+5", "3x3", "4x4", "Free", "Setting" };
+			Image[] ribbonImages = {
+				Properties.Resources.picMW, Properties.Resources.picS01, Properties.Resources.picS02H,
+				Properties.Resources.picS02V, Properties.Resources.picS04, Properties.Resources.picS1_5,
+				Properties.Resources.picS09, Properties.Resources.picS16, Properties.Resources.picSFree,
+				Properties.Resources.picSetting };
+			buttonsOnRibbon = new Button[ribbonTags.Length];
+			for (int i = 0; i < buttonsOnRibbon.Length; i++) {
+				buttonsOnRibbon[i] = new Button();
+				buttonsOnRibbon[i].Name = "ButtonOnRibbon" + i;
+				buttonsOnRibbon[i].Tag = ribbonTags[i];
+				buttonsOnRibbon[i].BackgroundImage = ribbonImages[i];
+				buttonsOnRibbon[i].BackgroundImageLayout = ImageLayout.Zoom;
+				toolTip1.SetToolTip(buttonsOnRibbon[i], ribbonTags[i]);
+				buttonsOnRibbon[i].Click += ButtonsOnRibbon_Click;
+				buttonsOnRibbon[i].MouseHover += ButtonsOnRibbon_MouseHover;
+				buttonsOnRibbon[i].MouseEnter += ButtonsOnRibbon_MouseEnter;
+				buttonsOnRibbon[i].MouseLeave += ButtonsOnRibbon_MouseLeave;
+				panelRibbon.Controls.Add(buttonsOnRibbon[i]);
+			}
+
+			// 0 一時1分割, 1 スナップショット, 2 メカニカルPTZ, 3 デジタルズーム
+			Image[] miniIcons = { icoToOne.Image, icoSnapShot.Image, icoPtz.Image, icoDZoom.Image };
+			buttonsMiniIcon = new Button[miniIcons.Length];
+			for (int i = 0; i < buttonsMiniIcon.Length; i++) {
+				buttonsMiniIcon[i] = new Button();
+				buttonsMiniIcon[i].Tag = i;
+				buttonsMiniIcon[i].BackgroundImage = miniIcons[i];
+				buttonsMiniIcon[i].BackgroundImageLayout = ImageLayout.Stretch;
+				buttonsMiniIcon[i].Visible = false;
+				buttonsMiniIcon[i].Click += ButtonsMiniIcon_Click;
+				panelCamMain.Controls.Add(buttonsMiniIcon[i]);
+			}
+
+			buttonsMultiWindow = new Button[GlobalVar.MultiWindowMaxMax];
+			for (int i = 0; i < buttonsMultiWindow.Length; i++) {
+				buttonsMultiWindow[i] = new Button();
+				buttonsMultiWindow[i].Tag = i;
+				buttonsMultiWindow[i].TextAlign = ContentAlignment.MiddleLeft;
+				buttonsMultiWindow[i].Visible = false;
+				buttonsMultiWindow[i].Click += ButtonsMultiWindow_Click;
+				panelMultiWindowList2.Controls.Add(buttonsMultiWindow[i]);
+			}
+
+			buttonsCustom = new Button[GlobalVar.CustomButtonMaxMax];
+			for (int i = 0; i < buttonsCustom.Length; i++) {
+				buttonsCustom[i] = new Button();
+				buttonsCustom[i].Tag = i;
+				buttonsCustom[i].Visible = false;
+				buttonsCustom[i].Click += ButtonsCustom_Click;
+				panelCustom.Controls.Add(buttonsCustom[i]);
+			}
+
+			panelCamMain.Paint += PnelCamMain_Paint;
+			panelCamMain.MouseWheel += PanelCamMain_MouseWheel;
+
+			selectedPictureBox = -1;
+			tempSelectedPictureBox = -1;
+			mouseDraggingMode = "";
+			multiWindowListMode = "";
+			multiWindowListFilter = "ALL";
+			lastUIThreadTime = DateTime.Now;
+
+			IniLoad();
+			formMainProc.LoadIniCustomButton();
+
+			new Thread(CaliculateFps) { IsBackground = true }.Start();
+			new Thread(CheckUIThreadBusy) { IsBackground = true }.Start();
+
+			if (startDisplayMode == "FIX" || startDisplayMode == "FIXFORCE") {
+				Location = new Point(GlobalVar.StartPosition.X, GlobalVar.StartPosition.Y);
+				Size = new Size(GlobalVar.StartPosition.Width, GlobalVar.StartPosition.Height);
+			}
+
+			string savedList = GlobalVar.MultiWindowList[selectedMultiWindow < GlobalVar.MultiWindowMax ? selectedMultiWindow : 0].CameraList;
+			if (safeModeFlag || !string.IsNullOrEmpty(savedList)) {
+				ChangeMultiWindow();
+			} else {
+				displayMode = "1x1";
+				ShowWelcome();
+			}
+		}
+
 		void IniLoad () {
 			string value;
 			
@@ -932,8 +1055,7 @@ namespace ElveLia {
 				// The file lands in My Pictures, named by timestamp and camera ID. In the
 				// temporary single view it uses that camera's ID.
 				String fnm = DateTime.Now.ToString("yyyyMMdd_hhmmss_") + "Cam" + camID.ToString() +".jpg";
-				fnm = Environment.GetFolderPath(System.Environment.SpecialFolder.MyPictures) +
-					"\\" + fnm;
+				fnm = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.MyPictures), fnm);
 				Bitmap bmp;
 				try {
 					bmp = (Bitmap)formMainProc.PicBoxBmp[selectedPictureBox].Clone();
@@ -1277,10 +1399,10 @@ namespace ElveLia {
 					        	GlobalVar.MultiWindowList[i].Name = "";
 					        }
 							buttonsMultiWindow[i].Location = new Point(ix, iy);
-    						Console.WriteLine (this.DeviceDpi);
+    						Console.WriteLine ((int)CurrentAutoScaleDimensions.Width);
 							// Room for the vertical scrollbar is held back, scaled with DPI: 18 px
 							// at 96 dpi, 31 px at 168 dpi.
-							buttonsMultiWindow[i].Width = wdX - (this.DeviceDpi * 18 / 96);
+							buttonsMultiWindow[i].Width = wdX - ((int)CurrentAutoScaleDimensions.Width * 18 / 96);
 							buttonsMultiWindow[i].Height = (int)(fontSize * 2.0f);
 							iy = iy + buttonsMultiWindow[i].Height + 1;
 

@@ -55,7 +55,7 @@ namespace ElveLia
             iniPath = Application.LocalUserAppDataPath;
             // Dropping the last path part stores the ini files one folder above the per-version
             // AppData path, so they are shared across versions.
-            iniPath = iniPath.Substring(0, iniPath.LastIndexOf(@"\"));
+            iniPath = Path.GetDirectoryName(iniPath);
             iniSub = new IniFile(iniPath + "\\ElveLia.ini");
             iniSubCB = new IniFile(iniPath + "\\custom_button.ini");
             iniSubCamList = new IniFile(iniPath + "\\CamList.ini");
@@ -89,6 +89,34 @@ namespace ElveLia
                             GlobalVar.SeqList[i].SeqSec = n;
                         }
                     }
+                }
+            }
+        }
+
+        // カメラ種別ごとのCGI一覧取込（[種別] の下に StCamTypeList のフィールド名=CGI）
+        internal void LoadCamTypeList()
+        {
+            int index = -1;
+            foreach (string rawLine in Properties.Resources.camTypeList.Split('\n'))
+            {
+                string line = rawLine.Trim();
+                if (line.Length == 0 || line.StartsWith(";"))
+                {
+                    continue;
+                }
+                if (line.StartsWith("[") && line.EndsWith("]"))
+                {
+                    index++;
+                    GlobalVar.CamTypeList[index].CamType = line.Substring(1, line.Length - 2);
+                    continue;
+                }
+                int eq = line.IndexOf('=');
+                FieldInfo fi = eq > 0 ? typeof(StCamTypeList).GetField(line.Substring(0, eq).Trim()) : null;
+                if (index >= 0 && fi != null)
+                {
+                    object camType = GlobalVar.CamTypeList[index];
+                    fi.SetValue(camType, line.Substring(eq + 1).Trim());
+                    GlobalVar.CamTypeList[index] = (StCamTypeList)camType;
                 }
             }
         }

@@ -22,7 +22,7 @@ namespace ElveLia
             // LocalUserAppDataPath ends in a folder for the application, so cutting at the last
             // backslash puts the INI files in its parent folder. This keeps them in the location
             // ElveLia already uses.
-            iniPath = iniPath.Substring(0, iniPath.LastIndexOf("\\")); // 「アプリ名」部分を切り取る
+            iniPath = System.IO.Path.GetDirectoryName(iniPath); // 「アプリ名」部分を切り取る
             iniSub = new IniFile(iniPath + "\\ElveLia.ini");
 
             iniSubCamList = new IniFile(iniPath + "\\CamList.ini");

@@ -224,7 +224,7 @@ namespace ElveLia
                 string LicensePath = Application.LocalUserAppDataPath;
                 // LocalUserAppDataPath ends in a version folder; dropping the last segment puts
                 // License.txt in the folder above it, so every version uses the same file.
-                LicensePath = LicensePath.Substring(0, LicensePath.LastIndexOf(@"\"));
+                LicensePath = Path.GetDirectoryName(LicensePath);
                 LicensePath = LicensePath + @"\" + "License.txt";
                 try
                 {

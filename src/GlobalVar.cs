@@ -95,7 +95,7 @@ namespace ElveLia
 			else
 			{
 				string path = Application.LocalUserAppDataPath;
-				path = path.Substring(0, path.LastIndexOf("\\"));
+				path = Path.GetDirectoryName(path);
 				path += "\\License.txt";
 
 				try

@@ -9,7 +9,7 @@ using System.Net.Configuration;
 using System.Reflection;
 using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
-using AngelVideoConverter;
+using Angel.VideoConverter;
 
 namespace ElveLia
 {

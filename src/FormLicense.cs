@@ -1,0 +1,100 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+
+namespace ElveLia
+{
+    /// <summary>
+    /// Registers a pasted licence. GlobalVar.CheckLicense decides; only a licence it accepts is
+    /// written to License.txt, where CheckLicense reads it on the next start.
+    /// </summary>
+    public partial class FormLicense : Form
+    {
+        private FormSetting FS;
+
+        public FormLicense(FormSetting fs)
+        {
+            InitializeComponent();
+            FS = fs;
+        }
+
+        private void ButtonRegist_Click(object sender, EventArgs e)
+        {
+            // CheckLicense splits the text at "\r\n", as the saved file has it. A pasted text can
+            // come with bare "\n" (the Mono TextBox, other editors), so line ends are made "\r\n"
+            // before it is checked and saved.
+            string license = textBoxLicense.Text.Replace("\r\n", "\n").Replace("\r", "\n").Replace("\n", "\r\n");
+
+            // An empty key would make CheckLicense read the installed file instead.
+            if (license.Trim().Length == 0)
+            {
+                MessageBox.Show("ライセンスを入力してください。", "ライセンス登録エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            string result;
+            try
+            {
+                result = GlobalVar.CheckLicense(license);
+            }
+            catch (Exception)
+            {
+                // A text that cannot even be read is refused like any other.
+                result = "Invalid";
+            }
+
+            if (result == "Invalid")
+            {
+                // CheckLicense reset the limits before refusing, so the installed licence is read
+                // again to put them back.
+                RestoreInstalledLicense();
+                MessageBox.Show("ライセンスが正しくありません。", "ライセンス登録エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            // The same file CheckLicense reads: License.txt in the folder above the version folder
+            // of LocalUserAppDataPath, shared by every version.
+            string licensePath = Path.Combine(Path.GetDirectoryName(Application.LocalUserAppDataPath), "License.txt");
+            try
+            {
+                using (StreamWriter sw = new StreamWriter(licensePath, false, Encoding.GetEncoding("Shift_JIS")))
+                {
+                    sw.Write(license);
+                }
+            }
+            catch (Exception)
+            {
+                RestoreInstalledLicense();
+                MessageBox.Show("ライセンスを登録できませんでした。", "ライセンス登録エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            MessageBox.Show("ライセンスを登録しました。再起動してください。", "ライセンス登録完了", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            DialogResult = DialogResult.OK;
+            // As after removing a licence, the app exits so it starts again with the new one.
+            Application.Exit();
+        }
+
+        private void ButtonCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// Reads the installed License.txt again, which sets the limits back to what it grants.
+        /// </summary>
+        private static void RestoreInstalledLicense()
+        {
+            try
+            {
+                GlobalVar.CheckLicense();
+            }
+            catch (Exception)
+            {
+                // CheckLicense cuts LocalUserAppDataPath at the last '\\'; where the path has none
+                // (Mono) it throws, and the limits stay at the ones it set first.
+            }
+        }
+    }
+}

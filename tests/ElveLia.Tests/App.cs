@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ElveLia.Tests
+{
+	// Starts the program through its own Main on a thread of its own and hands back the main window.
+	public sealed class App : IDisposable
+	{
+		public static readonly string IniPath = Path.GetDirectoryName(Application.LocalUserAppDataPath);
+		public static readonly IniFile Ini = new IniFile(Path.Combine(IniPath, "ElveLia.ini"));
+		public static readonly IniFile CamListIni = new IniFile(Path.Combine(IniPath, "CamList.ini"));
+
+		public FormMain Form { get; private set; }
+		private readonly Thread thread;
+
+		// Removes what an earlier start left, so that each test starts from the files it writes.
+		public static void Clean()
+		{
+			foreach (string name in new[] { "ElveLia.ini", "CamList.ini", "custom_button.ini", "License.txt" })
+			{
+				File.Delete(Path.Combine(IniPath, name));
+			}
+		}
+
+		public App()
+		{
+			thread = new Thread(() => typeof(FormMain).Assembly.EntryPoint.Invoke(null, null));
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			WaitFor(() => (Form = Application.OpenForms.OfType<FormMain>().FirstOrDefault()) != null && Form.IsHandleCreated && Form.formMainProc != null);
+			Run(() => { });
+		}
+
+		public void Run(Action action)
+		{
+			Form.Invoke(action);
+		}
+
+		public T Run<T>(Func<T> func)
+		{
+			return (T)Form.Invoke(func);
+		}
+
+		public static void WaitFor(Func<bool> condition, int seconds = 20)
+		{
+			DateTime end = DateTime.Now.AddSeconds(seconds);
+			while (!condition())
+			{
+				Assert.True(DateTime.Now < end, "timed out");
+				Thread.Sleep(100);
+			}
+		}
+
+		public void Dispose()
+		{
+			Run(() => Form.Close());
+			thread.Join(20000);
+		}
+	}
+}
