@@ -54,10 +54,10 @@ namespace ElveLia
             // 
             // labelBrightValue
             // 
-            this.labelBrightValue.Location = new System.Drawing.Point(475, 30);
+            this.labelBrightValue.Location = new System.Drawing.Point(475, 26);
             this.labelBrightValue.Margin = new System.Windows.Forms.Padding(6, 0, 6, 0);
             this.labelBrightValue.Name = "labelBrightValue";
-            this.labelBrightValue.Size = new System.Drawing.Size(60, 21);
+            this.labelBrightValue.Size = new System.Drawing.Size(60, 30);
             this.labelBrightValue.TabIndex = 2;
             this.labelBrightValue.Text = "0";
             this.labelBrightValue.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -87,10 +87,10 @@ namespace ElveLia
             // 
             // labelContrastValue
             // 
-            this.labelContrastValue.Location = new System.Drawing.Point(475, 120);
+            this.labelContrastValue.Location = new System.Drawing.Point(475, 116);
             this.labelContrastValue.Margin = new System.Windows.Forms.Padding(6, 0, 6, 0);
             this.labelContrastValue.Name = "labelContrastValue";
-            this.labelContrastValue.Size = new System.Drawing.Size(60, 21);
+            this.labelContrastValue.Size = new System.Drawing.Size(60, 30);
             this.labelContrastValue.TabIndex = 5;
             this.labelContrastValue.Text = "0";
             this.labelContrastValue.TextAlign = System.Drawing.ContentAlignment.TopRight;

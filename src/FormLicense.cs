@@ -92,8 +92,8 @@ namespace ElveLia
             }
             catch (Exception)
             {
-                // CheckLicense cuts LocalUserAppDataPath at the last '\\'; where the path has none
-                // (Mono) it throws, and the limits stay at the ones it set first.
+                // Nothing more can be done here; the limits stay at the ones CheckLicense set
+                // first (the free grade).
             }
         }
     }

@@ -50,10 +50,10 @@ namespace ElveLia
             // 
             // labelOpacityValue
             // 
-            this.labelOpacityValue.Location = new System.Drawing.Point(455, 30);
+            this.labelOpacityValue.Location = new System.Drawing.Point(455, 26);
             this.labelOpacityValue.Margin = new System.Windows.Forms.Padding(6, 0, 6, 0);
             this.labelOpacityValue.Name = "labelOpacityValue";
-            this.labelOpacityValue.Size = new System.Drawing.Size(80, 21);
+            this.labelOpacityValue.Size = new System.Drawing.Size(80, 30);
             this.labelOpacityValue.TabIndex = 2;
             this.labelOpacityValue.Text = "100%";
             this.labelOpacityValue.TextAlign = System.Drawing.ContentAlignment.TopRight;

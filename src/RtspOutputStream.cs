@@ -198,7 +198,7 @@ namespace ElveLia
 						if (skipPicFlg == false)
 						{
 							Bitmap bmp = new Bitmap(width, height, alignedStride, pxFormat, h.AddrOfPinnedObject());
-							FM.formMainProc.PicBoxBmp[PicBoxNum - 1] = (Bitmap)bmp.Clone();
+							FM.formMainProc.PicBoxBmp[PicBoxNum - 1] = bmp.Clone(new Rectangle(0, 0, width, height), pxFormat);
 							bmp.Dispose();
 
 							Task.Run(() =>

@@ -33,7 +33,7 @@ namespace ElveLia.Tests
 			thread = new Thread(() => typeof(FormMain).Assembly.EntryPoint.Invoke(null, null));
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.Start();
-			WaitFor(() => (Form = Application.OpenForms.OfType<FormMain>().FirstOrDefault()) != null && Form.IsHandleCreated && Form.formMainProc != null);
+			WaitFor(() => (Form = Application.OpenForms.OfType<FormMain>().FirstOrDefault()) != null && Form.displayMode != null);
 			Run(() => { });
 		}
 
@@ -60,7 +60,7 @@ namespace ElveLia.Tests
 		public void Dispose()
 		{
 			Run(() => Form.Close());
-			thread.Join(20000);
+			Assert.True(thread.Join(20000), "the program did not end");
 		}
 	}
 }

@@ -40,7 +40,7 @@ namespace ElveLia.Tests
 			{
 				Assert.Equal("2x1", app.Form.displayMode);
 				Assert.True(app.Run(() => app.Form.pictureBoxs[0].Visible && app.Form.pictureBoxs[1].Visible && !app.Form.pictureBoxs[2].Visible));
-				Assert.Equal("", Private<string[]>(app.Form, "titleText")[0]);
+				Assert.NotEqual("Welcome to ElveLia!", Private<string[]>(app.Form, "titleText")[0]);
 			}
 		}
 

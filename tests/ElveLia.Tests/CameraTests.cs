@@ -1,0 +1,81 @@
+using System.Drawing;
+using System.Linq;
+using Xunit;
+
+namespace ElveLia.Tests
+{
+	// The live views and the PTZ commands, against the camera stand-in.
+	public class CameraTests
+	{
+		private const string MJpegCgi = "axis-cgi/mjpg/video.cgi?camera=1&fps=10&resolution=320x240";
+		private const string H264Cgi = "axis-media/media.amp?videocodec=h264&camera=1&fps=10&resolution=640x480";
+
+		private static void ShowLayout(string layout)
+		{
+			App.Ini["MULTIWINDOW", "MULTIWINDOW0"] = layout;
+			App.Ini["GENERAL", "SELECTEDMULTIWINDOW"] = "0";
+		}
+
+		private static void WaitForFrames(App app, int box)
+		{
+			App.WaitFor(() => app.Form.formMainProc.PicBoxBmp[box] != null);
+			Bitmap first = app.Form.formMainProc.PicBoxBmp[box];
+			// Each new frame replaces the picture.
+			App.WaitFor(() => app.Form.formMainProc.PicBoxBmp[box] != null && app.Form.formMainProc.PicBoxBmp[box] != first);
+		}
+
+		[Fact]
+		public void MJpegAndRtspCamerasShowTheirFramesSideBySide()
+		{
+			App.Clean();
+			using (var camera = new Camera())
+			{
+				camera.Save(1, "MJPEG", MJpegCgi);
+				camera.Save(2, "H.264", H264Cgi);
+				ShowLayout("2x1,1-2,both");
+				using (var app = new App())
+				{
+					WaitForFrames(app, 0);
+					WaitForFrames(app, 1);
+					Assert.StartsWith("H.264", app.Form.cCodec[1]);
+					Assert.Equal("", app.Form.msgPicBox[0]);
+				}
+			}
+		}
+
+		[Fact]
+		public void AWrongPasswordShowsTheAuthenticationError()
+		{
+			App.Clean();
+			using (var camera = new Camera())
+			{
+				camera.Save(1, "MJPEG", MJpegCgi, "wrong");
+				ShowLayout("1x1,1,one");
+				using (var app = new App())
+				{
+					App.WaitFor(() => app.Form.msgPicBox[0] == "接続エラー：認証エラー");
+					Assert.Null(app.Form.formMainProc.PicBoxBmp[0]);
+				}
+			}
+		}
+
+		[Fact]
+		public void APtzPressReachesTheCameraAsItsTypesCommand()
+		{
+			App.Clean();
+			using (var camera = new Camera())
+			{
+				camera.Save(1, "MJPEG", MJpegCgi);
+				ShowLayout("1x1,1,one");
+				using (var app = new App())
+				{
+					app.Run(() => app.Form.formMainProc.SendCgiAsync(1, "PtzLeft_MouseDown"));
+					app.Run(() => app.Form.formMainProc.SendCgiAsync(1, "PtzPreset_MouseDown", "3"));
+					App.WaitFor(() => camera.Commands.Count >= 2);
+					Assert.Contains("COMMAND GET /axis-cgi/com/ptz.cgi?camera=1&continuouspantiltmove=-50,0", camera.Commands);
+					Assert.Contains("COMMAND GET /axis-cgi/com/ptz.cgi?camera=1&gotoserverpresetno=3", camera.Commands);
+				}
+			}
+		}
+	}
+}
