@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -9,15 +10,29 @@ using Xunit;
 
 namespace ElveLia.Tests
 {
-	// Starts the program through its own Main on a thread of its own and hands back the main window.
+	// Starts the program through its own Main and hands back the main window. Every start runs on
+	// one UI thread: Mono's WindowsFormsSynchronizationContext stays with the first UI thread.
 	public sealed class App : IDisposable
 	{
+		private static readonly BlockingCollection<Action> starts = new BlockingCollection<Action>();
+
 		public static readonly string IniPath = Path.GetDirectoryName(Application.LocalUserAppDataPath);
 		public static readonly IniFile Ini = new IniFile(Path.Combine(IniPath, "ElveLia.ini"));
 		public static readonly IniFile CamListIni = new IniFile(Path.Combine(IniPath, "CamList.ini"));
 
 		public FormMain Form { get; private set; }
-		private readonly Thread thread;
+		private readonly ManualResetEventSlim ended = new ManualResetEventSlim();
+
+		static App()
+		{
+			var uiThread = new Thread(() =>
+			{
+				foreach (Action start in starts.GetConsumingEnumerable()) start();
+			});
+			uiThread.IsBackground = true;
+			uiThread.SetApartmentState(ApartmentState.STA);
+			uiThread.Start();
+		}
 
 		// Removes what an earlier start left, so that each test starts from the files it writes.
 		public static void Clean()
@@ -30,10 +45,13 @@ namespace ElveLia.Tests
 
 		public App()
 		{
-			thread = new Thread(() => typeof(FormMain).Assembly.EntryPoint.Invoke(null, null));
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			WaitFor(() => (Form = Application.OpenForms.OfType<FormMain>().FirstOrDefault()) != null && Form.displayMode != null);
+			var earlier = Application.OpenForms.OfType<FormMain>().ToList();
+			starts.Add(() =>
+			{
+				try { typeof(FormMain).Assembly.EntryPoint.Invoke(null, null); }
+				finally { ended.Set(); }
+			});
+			WaitFor(() => (Form = Application.OpenForms.OfType<FormMain>().FirstOrDefault(f => !earlier.Contains(f))) != null && Form.displayMode != null);
 			Run(() => { });
 		}
 
@@ -60,7 +78,7 @@ namespace ElveLia.Tests
 		public void Dispose()
 		{
 			Run(() => Form.Close());
-			Assert.True(thread.Join(20000), "the program did not end");
+			Assert.True(ended.Wait(20000), "the program did not end");
 		}
 	}
 }

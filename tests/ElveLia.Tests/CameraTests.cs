@@ -20,8 +20,18 @@ namespace ElveLia.Tests
 		{
 			App.WaitFor(() => app.Form.formMainProc.PicBoxBmp[box] != null);
 			Bitmap first = app.Form.formMainProc.PicBoxBmp[box];
-			// Each new frame replaces the picture.
+			// Each new frame replaces the picture, and the box shows the camera's light parts.
 			App.WaitFor(() => app.Form.formMainProc.PicBoxBmp[box] != null && app.Form.formMainProc.PicBoxBmp[box] != first);
+			Bitmap frame = (Bitmap)app.Form.pictureBoxs[box].Image;
+			bool lit = false;
+			for (int y = 0; y < frame.Height && !lit; y += 2)
+			{
+				for (int x = 0; x < frame.Width && !lit; x += 2)
+				{
+					lit = frame.GetPixel(x, y).GetBrightness() > 0.5f;
+				}
+			}
+			Assert.True(lit);
 		}
 
 		[Fact]
