@@ -197,9 +197,12 @@ namespace ElveLia
 
 						if (skipPicFlg == false)
 						{
-							Bitmap bmp = new Bitmap(width, height, alignedStride, pxFormat, h.AddrOfPinnedObject());
-							FM.formMainProc.PicBoxBmp[PicBoxNum - 1] = bmp.Clone(new Rectangle(0, 0, width, height), pxFormat);
-							bmp.Dispose();
+							// Mono's libgdiplus misreads a 24bpp bitmap over the caller's buffer, so each row is copied into a bitmap of its own.
+							Bitmap bmp = new Bitmap(width, height, pxFormat);
+							BitmapData bmpData = bmp.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, pxFormat);
+							for (int y = 0; y < height; y++) Marshal.Copy(bits, y * alignedStride, bmpData.Scan0 + y * bmpData.Stride, stride);
+							bmp.UnlockBits(bmpData);
+							FM.formMainProc.PicBoxBmp[PicBoxNum - 1] = bmp;
 
 							Task.Run(() =>
 							{
