@@ -90,7 +90,6 @@ namespace ElveLia {
 				pictureBoxs[i].MouseDown += PictureBoxs_MouseDown;
 				pictureBoxs[i].MouseMove += PictureBoxs_MouseMove;
 				pictureBoxs[i].MouseUp += PictureBoxs_MouseUp;
-				pictureBoxs[i].MouseWheel += PanelCamMain_MouseWheel;
 				panelCamMain.Controls.Add(pictureBoxs[i]);
 
 				titlePicBoxs[i] = new PictureBox();
@@ -159,6 +158,8 @@ namespace ElveLia {
 
 			panelCamMain.Paint += PnelCamMain_Paint;
 			panelCamMain.MouseWheel += PanelCamMain_MouseWheel;
+			// The wheel goes to the focused control and up to the form, so the form hands it on too.
+			MouseWheel += PanelCamMain_MouseWheel;
 
 			selectedPictureBox = -1;
 			tempSelectedPictureBox = -1;
