@@ -10,20 +10,11 @@ namespace ElveLia
     /// </summary>
     public partial class FormBright : Form
     {
-        // BrightContrast squares (100 + contrast) / 100, so -100 is flat grey and 100 is four
-        // times the contrast. Brightness is added to each 0..255 channel; the same range is used.
-        private const int EffectMin = -100;
-        private const int EffectMax = 100;
-
         private FormMain FM;
 
-        /// <summary>
-        /// The box being edited, taken when the dialog opens, so a later change of selection
-        /// (the sequence timer keeps running) does not move the edit to another box.
-        /// -1 means there is nothing to edit.
-        /// </summary>
-        private int multiWindowIndex = -1;
-        private int picBoxIndex = -1;
+        // The box being edited, taken when the dialog opens (the box menu needs a selected box).
+        private int multiWindowIndex;
+        private int picBoxIndex;
 
         /// <summary>
         /// Set while the sliders are filled in from the stored values, so opening the dialog
@@ -39,25 +30,12 @@ namespace ElveLia
 
         private void FormBright_Load(object sender, EventArgs e)
         {
-            int mw = FM.selectedMultiWindow;
-            int pb = FM.selectedPictureBox;
-            if (mw < 0 || mw >= GlobalVar.MultiWindowList.Length || pb < 0
-                || GlobalVar.MultiWindowList[mw].ImageEffect == null
-                || pb >= GlobalVar.MultiWindowList[mw].ImageEffect.Length)
-            {
-                trackBarBright.Enabled = false;
-                trackBarContrast.Enabled = false;
-                buttonReset.Enabled = false;
-                return;
-            }
-            multiWindowIndex = mw;
-            picBoxIndex = pb;
+            multiWindowIndex = FM.selectedMultiWindow;
+            picBoxIndex = FM.selectedPictureBox;
 
             loading = true;
-            // A stored value outside the slider range (edited ini) is shown at the nearest end;
-            // it is left as it is until the slider is moved.
-            trackBarBright.Value = Clamp(GlobalVar.MultiWindowList[mw].ImageEffect[pb].Brightness);
-            trackBarContrast.Value = Clamp(GlobalVar.MultiWindowList[mw].ImageEffect[pb].Contrast);
+            trackBarBright.Value = GlobalVar.MultiWindowList[multiWindowIndex].ImageEffect[picBoxIndex].Brightness;
+            trackBarContrast.Value = GlobalVar.MultiWindowList[multiWindowIndex].ImageEffect[picBoxIndex].Contrast;
             loading = false;
 
             ShowValues();
@@ -65,7 +43,7 @@ namespace ElveLia
 
         private void TrackBarBright_ValueChanged(object sender, EventArgs e)
         {
-            if (loading || picBoxIndex < 0)
+            if (loading)
             {
                 return;
             }
@@ -76,7 +54,7 @@ namespace ElveLia
 
         private void TrackBarContrast_ValueChanged(object sender, EventArgs e)
         {
-            if (loading || picBoxIndex < 0)
+            if (loading)
             {
                 return;
             }
@@ -86,19 +64,9 @@ namespace ElveLia
 
         private void ButtonReset_Click(object sender, EventArgs e)
         {
-            if (picBoxIndex < 0)
-            {
-                return;
-            }
-            GlobalVar.MultiWindowList[multiWindowIndex].ImageEffect[picBoxIndex].Brightness = 0;
-            GlobalVar.MultiWindowList[multiWindowIndex].ImageEffect[picBoxIndex].Contrast = 0;
-
-            loading = true;
+            // Setting the sliders to 0 writes both values through their handlers.
             trackBarBright.Value = 0;
             trackBarContrast.Value = 0;
-            loading = false;
-
-            ApplyEffect();
         }
 
         private void ButtonClose_Click(object sender, EventArgs e)
@@ -120,19 +88,6 @@ namespace ElveLia
         {
             labelBrightValue.Text = GlobalVar.MultiWindowList[multiWindowIndex].ImageEffect[picBoxIndex].Brightness.ToString();
             labelContrastValue.Text = GlobalVar.MultiWindowList[multiWindowIndex].ImageEffect[picBoxIndex].Contrast.ToString();
-        }
-
-        private static int Clamp(int value)
-        {
-            if (value < EffectMin)
-            {
-                return EffectMin;
-            }
-            if (value > EffectMax)
-            {
-                return EffectMax;
-            }
-            return value;
         }
     }
 }

@@ -26,29 +26,12 @@ namespace ElveLia
             // before it is checked and saved.
             string license = textBoxLicense.Text.Replace("\r\n", "\n").Replace("\r", "\n").Replace("\n", "\r\n");
 
-            // An empty key would make CheckLicense read the installed file instead.
-            if (license.Trim().Length == 0)
-            {
-                MessageBox.Show("ライセンスを入力してください。", "ライセンス登録エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-
-            string result;
-            try
-            {
-                result = GlobalVar.CheckLicense(license);
-            }
-            catch (Exception)
-            {
-                // A text that cannot even be read is refused like any other.
-                result = "Invalid";
-            }
-
-            if (result == "Invalid")
+            // An empty text would make CheckLicense read the installed file instead, so it is refused.
+            if (license.Trim().Length == 0 || GlobalVar.CheckLicense(license) == "Invalid")
             {
                 // CheckLicense reset the limits before refusing, so the installed licence is read
                 // again to put them back.
-                RestoreInstalledLicense();
+                GlobalVar.CheckLicense();
                 MessageBox.Show("ライセンスが正しくありません。", "ライセンス登録エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -65,7 +48,7 @@ namespace ElveLia
             }
             catch (Exception)
             {
-                RestoreInstalledLicense();
+                GlobalVar.CheckLicense();
                 MessageBox.Show("ライセンスを登録できませんでした。", "ライセンス登録エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -79,22 +62,6 @@ namespace ElveLia
         private void ButtonCancel_Click(object sender, EventArgs e)
         {
             Close();
-        }
-
-        /// <summary>
-        /// Reads the installed License.txt again, which sets the limits back to what it grants.
-        /// </summary>
-        private static void RestoreInstalledLicense()
-        {
-            try
-            {
-                GlobalVar.CheckLicense();
-            }
-            catch (Exception)
-            {
-                // Nothing more can be done here; the limits stay at the ones CheckLicense set
-                // first (the free grade).
-            }
         }
     }
 }

@@ -52,7 +52,8 @@ namespace ElveLia.Tests
 				finally { ended.Set(); }
 			});
 			WaitFor(() => (Form = Application.OpenForms.OfType<FormMain>().FirstOrDefault(f => !earlier.Contains(f))) != null && Form.displayMode != null);
-			Run(() => { });
+			// Mono may run Load inside CreateHandle, before the form knows its UI thread.
+			WaitFor(() => Form.InvokeRequired);
 		}
 
 		public void Run(Action action)

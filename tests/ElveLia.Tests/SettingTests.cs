@@ -1,0 +1,172 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ElveLia.Tests
+{
+	// The settings window, opened from the main window and driven through its own handlers.
+	public class SettingTests
+	{
+		internal static void Call(object form, string handler)
+		{
+			form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+		}
+
+		// Opens the settings window as the Setting button does; call on the UI thread.
+		internal static FormSetting Open(App app, int tab)
+		{
+			Call(app.Form, "MenuSetting_Click");
+			FormSetting setting = StartTests.Private<FormSetting>(app.Form, "formSetting");
+			Get<TabControl>(setting, "tabControlSetting").SelectedIndex = tab;
+			return setting;
+		}
+
+		private static T Get<T>(FormSetting setting, string control)
+		{
+			return StartTests.Private<T>(setting, control);
+		}
+
+		[Fact]
+		public void ACameraSavedWithOkIsStoredAndItsBoxShowsIt()
+		{
+			App.Clean();
+			App.Ini["MULTIWINDOW", "MULTIWINDOW0"] = "1x1,1,one";
+			using (var camera = new Camera())
+			using (var app = new App())
+			{
+				string title = app.Run(() =>
+				{
+					FormSetting setting = Open(app, 0);
+					Get<ComboBox>(setting, "comboBoxCamType").Text = "Axis";
+					Get<TextBox>(setting, "textBoxURL").Text = "127.0.0.1";
+					Get<TextBox>(setting, "textBoxPort").Text = camera.HttpPort.ToString();
+					Get<ComboBox>(setting, "comboBoxRes").Text = "320x240(4:3)";
+					Get<TextBox>(setting, "textBoxFps").Text = "10";
+					Get<RadioButton>(setting, "radioButtonCodec1_1").Checked = true;
+					Get<TextBox>(setting, "textBoxUser").Text = Camera.User;
+					Get<TextBox>(setting, "textBoxPass").Text = Camera.Password;
+					Get<TextBox>(setting, "textBoxTitle").Text = "gate";
+					Call(setting, "ButtonOK_Click");
+					return StartTests.Private<string[]>(app.Form, "titleText")[0];
+				});
+				Assert.StartsWith("CAMTYPE=Axis&URL=127.0.0.1&PORT=" + camera.HttpPort + "&", App.CamListIni["GENERAL", "CAM1"]);
+				Assert.Equal("axis-cgi/mjpg/video.cgi?camera=1&fps=10&resolution=320x240", App.CamListIni["GENERAL", "CAM1CGI"]);
+				string pass = App.CamListIni["GENERAL", "CAM1PASS"];
+				Assert.NotEqual(Camera.Password, pass);
+				Assert.Equal(Camera.Password, new Crypto(237).DecryptFromBase64(pass));
+				// The box that holds camera 1 connects again at once with the saved settings.
+				Assert.Equal("[1]gate", title);
+				App.WaitFor(() => app.Form.formMainProc.PicBoxBmp[0] != null);
+			}
+		}
+
+		[Fact]
+		public void ASavedMultiWindowOpensInTheMainWindow()
+		{
+			App.Clean();
+			using (var app = new App())
+			{
+				app.Run(() =>
+				{
+					FormSetting setting = Open(app, 1);
+					setting.listBoxMultiWindow.SelectedIndex = 2;
+					Get<ListView>(setting, "listViewMwType").Items.Cast<ListViewItem>().First(i => i.Text == "2x1").Selected = true;
+					TextBox[] ids = Get<TextBox[]>(setting, "textBoxCamID");
+					ids[0].Text = "3";
+					ids[1].Text = "1";
+					Get<TextBox>(setting, "textBoxMwName").Text = "gate";
+					Call(setting, "ButtonOK_Click");
+				});
+				Assert.Equal("2x1,3-1,gate", App.Ini["MULTIWINDOW", "MULTIWINDOW2"]);
+				Assert.Equal(2, app.Form.selectedMultiWindow);
+				Assert.Equal("2x1", app.Form.displayMode);
+				Assert.Equal(new[] { 3, 1, 0 }, StartTests.Private<int[]>(app.Form, "CamIdInPicBox").Take(3));
+				Assert.True(app.Run(() => app.Form.pictureBoxs[1].Visible && !app.Form.pictureBoxs[2].Visible));
+			}
+		}
+
+		[Fact]
+		public void ARegisteredSequenceStepIsSaved()
+		{
+			App.Clean();
+			App.Ini["MULTIWINDOW", "MULTIWINDOW1"] = "2x2,1-2-3-4,all";
+			using (var app = new App())
+			{
+				app.Run(() =>
+				{
+					FormSetting setting = Open(app, 2);
+					Get<ListBox>(setting, "listBoxSeqList").SelectedIndex = 0;
+					Get<ListBox>(setting, "listBoxSeqMultiWindow").SelectedIndex = 1;
+					Get<TextBox>(setting, "textBoxSeqSec").Text = "12";
+					Call(setting, "buttonSeqRegist_Click");
+					Call(setting, "ButtonCancel_Click");
+				});
+				Assert.Equal("2:12", App.Ini["GENERAL", "SEQLIST"]);
+				Assert.Equal(2, GlobalVar.SeqList[0].MultiWindowIndex);
+				Assert.Equal(12, GlobalVar.SeqList[0].SeqSec);
+			}
+		}
+
+		[Fact]
+		public void OptionsSavedWithOkReachTheIniAndTheMainWindow()
+		{
+			App.Clean();
+			using (var app = new App())
+			{
+				app.Run(() =>
+				{
+					FormSetting setting = Open(app, 3);
+					Get<TextBox>(setting, "textBoxBorderSize").Text = "4";
+					Get<TextBox>(setting, "textBoxBorderColor").Text = "FF0000";
+					Get<RadioButton>(setting, "radioButtonCustomButton1").Checked = true;
+					Get<RadioButton>(setting, "radioButtonInterpolation2").Checked = true;
+					Get<RadioButton>(setting, "radioButtonStartDispPosition2").Checked = true;
+					Get<TextBox>(setting, "textBoxStartDispPosX").Text = "10";
+					Get<TextBox>(setting, "textBoxStartDispPosY").Text = "20";
+					Get<TextBox>(setting, "textBoxStartDispPosW").Text = "800";
+					Get<TextBox>(setting, "textBoxStartDispPosH").Text = "600";
+					Call(setting, "ButtonOK_Click");
+				});
+				Assert.Equal("4", App.Ini["GENERAL", "BORDERSIZE"]);
+				Assert.Equal("FF0000", App.Ini["GENERAL", "BORDERCOLOR"]);
+				Assert.Equal("TRUE", App.Ini["GENERAL", "USECUSTOMBUTTON"]);
+				Assert.Equal("BILINEAR", App.Ini["GENERAL", "INTERPOLATIONMODE"]);
+				Assert.Equal("FIX", App.Ini["GENERAL", "STARTDISPLAYMODE"]);
+				Assert.Equal("10,20", App.Ini["GENERAL", "STARTPOSITION"]);
+				Assert.Equal("800,600", App.Ini["GENERAL", "STARTSIZE"]);
+				Assert.Equal(Color.Red.ToArgb(), app.Run(() => app.Form.panelCamMain.BackColor.ToArgb()));
+				Assert.True(app.Form.useCustomButton);
+				Assert.Equal("BILINEAR", app.Form.interpolationMode);
+			}
+		}
+
+		[Fact]
+		public void ACameraCopiedAndPastedOntoAnotherNumberIsSavedAlike()
+		{
+			App.Clean();
+			App.CamListIni["GENERAL", "CAM1"] = "CAMTYPE=Axis&URL=192.0.2.7&PORT=8080&RES=640x480&RES2=&FPS=5&FPS2=&STREAM=2&STREAM2=&CODEC=H.264"
+				+ "&CODEC2=MJPEG&RTSP=UDP&PORTRTSP=8554&USER=admin&";
+			App.CamListIni["GENERAL", "CAM1PASS"] = new Crypto(237).EncryptToBase64("secret");
+			App.CamListIni["GENERAL", "CAM1TITLE"] = "door";
+			App.CamListIni["GENERAL", "CAM1CGI"] = "axis-media/media.amp?videocodec=h264&camera=2&fps=5&resolution=640x480";
+			using (var app = new App())
+			{
+				app.Run(() =>
+				{
+					FormSetting setting = Open(app, 0);
+					Call(setting, "ButtonCopy_Click");
+					Get<NumericUpDown>(setting, "numericUpDownCamID").Value = 3;
+					Call(setting, "ButtonPaste_Click");
+					Call(setting, "ButtonOK_Click");
+				});
+				Assert.Equal(App.CamListIni["GENERAL", "CAM1"], App.CamListIni["GENERAL", "CAM3"]);
+				Assert.Equal("door", App.CamListIni["GENERAL", "CAM3TITLE"]);
+				Assert.Equal(App.CamListIni["GENERAL", "CAM1CGI"], App.CamListIni["GENERAL", "CAM3CGI"]);
+				Assert.Equal("secret", new Crypto(237).DecryptFromBase64(App.CamListIni["GENERAL", "CAM3PASS"]));
+			}
+		}
+	}
+}
