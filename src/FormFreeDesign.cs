@@ -586,7 +586,7 @@ namespace ElveLia
             panelMain.BackgroundImage = null;
 
             //ファイル名を作成
-            string bufPath = System.IO.Path.Combine(iniPath, "img") + System.IO.Path.DirectorySeparatorChar;
+            string bufPath = iniPath + "\\img\\";
             string bufName = "free-back-" + multiWindowIndex.ToString() + ".png";
             string bufFilePath = bufPath + bufName;
 
