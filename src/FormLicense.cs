@@ -11,12 +11,9 @@ namespace ElveLia
     /// </summary>
     public partial class FormLicense : Form
     {
-        private FormSetting FS;
-
         public FormLicense(FormSetting fs)
         {
             InitializeComponent();
-            FS = fs;
         }
 
         private void ButtonRegist_Click(object sender, EventArgs e)
