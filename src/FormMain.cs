@@ -157,8 +157,6 @@ namespace ElveLia {
 			}
 
 			panelCamMain.Paint += PnelCamMain_Paint;
-			panelCamMain.MouseWheel += PanelCamMain_MouseWheel;
-			// The wheel goes to the focused control and up to the form, so the form hands it on too.
 			MouseWheel += PanelCamMain_MouseWheel;
 
 			selectedPictureBox = -1;
