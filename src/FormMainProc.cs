@@ -677,6 +677,7 @@ namespace ElveLia
                 FM.msgPicBox[PicBoxNum - 1] = "";
                 FM.WriteTitle(PicBoxNum - 1, "");
                 FM.pictureBoxs[PicBoxNum - 1].Image = null;
+                PicBoxBmp[PicBoxNum - 1] = null;
                 // The id is still recorded when clearing a tile, so a reader that is still running
                 // for it also stops.
                 latestThreadId[PicBoxNum - 1] = threadIdCount;
@@ -692,6 +693,7 @@ namespace ElveLia
                 else
                 {
                     FM.pictureBoxs[PicBoxNum - 1].Image = null;
+                    PicBoxBmp[PicBoxNum - 1] = null;
                     FM.msgPicBox[PicBoxNum - 1] = "";
                     FM.WriteTitle(PicBoxNum - 1, "[" + CamID + "]" + GlobalVar.CamList[CamID].Title);
                     FM.msgPicBox[PicBoxNum - 1] = "";
@@ -756,6 +758,7 @@ namespace ElveLia
                     }
 
                     FM.pictureBoxs[PicBoxNum - 1].Image = null;
+                    PicBoxBmp[PicBoxNum - 1] = null;
                     FM.msgPicBox[PicBoxNum - 1] = error;
                 }
             }

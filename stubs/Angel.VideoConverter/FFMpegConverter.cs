@@ -1,5 +1,5 @@
 // Stand-in for the Angel.VideoConverter library, which no package registry serves.
-// Only the members that ElveLia calls; the work itself is handed to Debian's ffmpeg.
+// Only the members that the program calls; the work itself is handed to Debian's ffmpeg.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -52,6 +52,8 @@ namespace Angel.VideoConverter
 		private readonly string arguments;
 		private readonly Stream output;
 		private Process process;
+		private readonly object outputLock = new object();
+		private bool aborted;
 
 		internal ConvertLiveMediaTask(FFMpegConverter converter, string arguments, Stream output)
 		{
@@ -84,7 +86,12 @@ namespace Angel.VideoConverter
 				int n;
 				while ((n = stdout.Read(buffer, 0, buffer.Length)) > 0)
 				{
-					output.Write(buffer, 0, n);
+					// No output is delivered once Abort has returned.
+					lock (outputLock)
+					{
+						if (aborted) return;
+						output.Write(buffer, 0, n);
+					}
 				}
 			}
 			catch (Exception)
@@ -120,6 +127,7 @@ namespace Angel.VideoConverter
 
 		public void Abort()
 		{
+			lock (outputLock) aborted = true;
 			try
 			{
 				if (process != null && !process.HasExited) process.Kill();

@@ -22,7 +22,11 @@ namespace ElveLia.Tests
 			Bitmap first = app.Form.formMainProc.PicBoxBmp[box];
 			// Each new frame replaces the picture, and the box shows the camera's light parts.
 			App.WaitFor(() => app.Form.formMainProc.PicBoxBmp[box] != null && app.Form.formMainProc.PicBoxBmp[box] != first);
-			Bitmap frame = (Bitmap)app.Form.pictureBoxs[box].Image;
+			Assert.True(Lit((Bitmap)app.Form.pictureBoxs[box].Image));
+		}
+
+		private static bool Lit(Bitmap frame)
+		{
 			bool lit = false;
 			for (int y = 0; y < frame.Height && !lit; y += 2)
 			{
@@ -31,7 +35,7 @@ namespace ElveLia.Tests
 					lit = frame.GetPixel(x, y).GetBrightness() > 0.5f;
 				}
 			}
-			Assert.True(lit);
+			return lit;
 		}
 
 		[Fact]
@@ -84,6 +88,35 @@ namespace ElveLia.Tests
 					App.WaitFor(() => camera.Commands.Count >= 2);
 					Assert.Contains("COMMAND GET /axis-cgi/com/ptz.cgi?camera=1&continuouspantiltmove=-50,0", camera.Commands);
 					Assert.Contains("COMMAND GET /axis-cgi/com/ptz.cgi?camera=1&gotoserverpresetno=3", camera.Commands);
+				}
+			}
+		}
+
+		[Fact]
+		public void ABoxSwitchedToACameraThatRefusesThePasswordKeepsNoPictureOfTheEarlierCamera()
+		{
+			App.Clean();
+			using (var camera = new Camera())
+			{
+				camera.Save(1, "H.264", H264Cgi);
+				camera.Save(2, "MJPEG", MJpegCgi, "wrong");
+				ShowLayout("1x1,1,one");
+				App.Ini["MULTIWINDOW", "MULTIWINDOW1"] = "1x1,2,two";
+				using (var app = new App())
+				{
+					WaitForFrames(app, 0);
+					app.Run(() =>
+					{
+						app.Form.selectedMultiWindow = 1;
+						app.Form.ChangeMultiWindow();
+					});
+					App.WaitFor(() => app.Form.msgPicBox[0] == "接続エラー：認証エラー");
+					// A redraw of the box, as after a resize, draws what the box holds.
+					app.Run(() => app.Form.formMainProc.MakeEffectedPictureAsync(1));
+					System.Threading.Thread.Sleep(500);
+					Assert.Null(app.Form.formMainProc.PicBoxBmp[0]);
+					Assert.False(app.Run(() => Lit((Bitmap)app.Form.pictureBoxs[0].Image)));
+					Assert.Equal("接続エラー：認証エラー", app.Form.msgPicBox[0]);
 				}
 			}
 		}
