@@ -89,6 +89,48 @@ namespace ElveLia.Tests
 		}
 
 		[Fact]
+		public void AFreeLayoutBoxPlacedAndMovedInTheDesignerIsSavedOnCloseAndShownByTheMainWindow()
+		{
+			App.Clean();
+			// Without title strips and in the fixed layout, the main window places boxes at the stored pixels.
+			App.Ini["GENERAL", "TITLEMODE"] = "0";
+			using (var app = new App())
+			{
+				FormSetting setting = app.Run(() => Open(app, 1));
+				app.Run(() =>
+				{
+					setting.listBoxMultiWindow.SelectedIndex = 2;
+					Get<ListView>(setting, "listViewMwType").Items.Cast<ListViewItem>().First(i => i.Text == "Free").Selected = true;
+				});
+				// The designer is modal, so it is opened as the button does, without waiting for it.
+				setting.BeginInvoke((Action)(() => Call(setting, "ButtonOpenFreeDesign_Click")));
+				FormFreeDesign design = null;
+				App.WaitFor(() => (design = Application.OpenForms.OfType<FormFreeDesign>().FirstOrDefault()) != null && design.Visible);
+				Point dropped = app.Run(() =>
+				{
+					Call(design, "RadioButtonLayout1_CheckedChanged");
+					Panel panel = StartTests.Private<Panel>(design, "panelMain");
+					Point drop = panel.PointToScreen(new Point(20, 30));
+					object tool = StartTests.Private<ListBox>(design, "listBoxFreeTool").Items[0];
+					design.GetType().GetMethod("PanelMain_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(design, new object[] { panel,
+						new DragEventArgs(new DataObject(tool), 0, drop.X, drop.Y, DragDropEffects.All, DragDropEffects.Copy) });
+					PictureBox box = StartTests.Private<PictureBox[]>(design, "pictureBoxs")[0];
+					Point at = box.Location;
+					box.Location = new Point(200, 150);
+					design.Close();
+					return at;
+				});
+				App.WaitFor(() => design.IsDisposed);
+				Assert.Equal(new Point(20, 30), dropped);
+				Assert.Equal("1,FIX,F5F5F5,PIC=0&X=200&Y=150&W=140&H=90", App.Ini["MULTIWINDOW", "MULTIWINDOWFREE2"]);
+				app.Run(() => Call(setting, "ButtonOK_Click"));
+				Assert.Equal("Free", app.Form.displayMode);
+				Assert.True(app.Run(() => app.Form.pictureBoxs[0].Visible && !app.Form.pictureBoxs[1].Visible));
+				Assert.Equal(new Rectangle(200, 150, 140, 90), app.Run(() => app.Form.pictureBoxs[0].Bounds));
+			}
+		}
+
+		[Fact]
 		public void ARegisteredSequenceStepIsSaved()
 		{
 			App.Clean();
