@@ -741,8 +741,9 @@ namespace ElveLia
                 Console.WriteLine(DateTime.Now.ToLongTimeString() + " " + strErr);
 
                 // A stop message holding "正常終了" shows no error, except on application abort. Other
-                // messages are matched for timeout or HTTP 401 to pick the text shown.
-                if (strErr.Length > 0)
+                // messages are matched for timeout or HTTP 401 to pick the text shown. A reader that
+                // a newer one replaced leaves the box to it.
+                if (strErr.Length > 0 && latestThreadId[PicBoxNum - 1] == ID)
                 {
                     var error = "接続エラー";
                     if (strErr.IndexOf("正常終了") >= 0)
@@ -1225,7 +1226,7 @@ namespace ElveLia
                                                     rate = 1;
                                                 }
 
-                                                if (!jpgDrop)
+                                                if (!jpgDrop && !stopFlag)
                                                 {
                                                     // The decoded bitmap replaces the tile's source
                                                     // image. MakeEffectedPictureAsync reads that image

@@ -92,13 +92,15 @@ namespace ElveLia.Tests
 			}
 		}
 
-		[Fact]
-		public void ABoxSwitchedToACameraThatRefusesThePasswordKeepsNoPictureOfTheEarlierCamera()
+		[Theory]
+		[InlineData("H.264", H264Cgi)]
+		[InlineData("MJPEG", MJpegCgi)]
+		public void ABoxSwitchedToACameraThatRefusesThePasswordKeepsNoPictureOfTheEarlierCamera(string codec, string cgi)
 		{
 			App.Clean();
 			using (var camera = new Camera())
 			{
-				camera.Save(1, "H.264", H264Cgi);
+				camera.Save(1, codec, cgi);
 				camera.Save(2, "MJPEG", MJpegCgi, "wrong");
 				ShowLayout("1x1,1,one");
 				App.Ini["MULTIWINDOW", "MULTIWINDOW1"] = "1x1,2,two";
@@ -110,7 +112,8 @@ namespace ElveLia.Tests
 						app.Form.selectedMultiWindow = 1;
 						app.Form.ChangeMultiWindow();
 					});
-					App.WaitFor(() => app.Form.msgPicBox[0] == "接続エラー：認証エラー");
+					// Before the 15 s reconnect could show it again.
+					App.WaitFor(() => app.Form.msgPicBox[0] == "接続エラー：認証エラー", 10);
 					// A redraw of the box, as after a resize, draws what the box holds.
 					app.Run(() => app.Form.formMainProc.MakeEffectedPictureAsync(1));
 					System.Threading.Thread.Sleep(500);
