@@ -1,5 +1,11 @@
+using System;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ElveLia.Tests
@@ -36,6 +42,12 @@ namespace ElveLia.Tests
 				}
 			}
 			return lit;
+		}
+
+		// Calls one of the main window's private methods, as its controls do; call on the UI thread.
+		private static void CallPrivate(FormMain form, string method, params object[] args)
+		{
+			typeof(FormMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
 		}
 
 		[Fact]
@@ -120,6 +132,81 @@ namespace ElveLia.Tests
 					Assert.Null(app.Form.formMainProc.PicBoxBmp[0]);
 					Assert.False(app.Run(() => Lit((Bitmap)app.Form.pictureBoxs[0].Image)));
 					Assert.Equal("接続エラー：認証エラー", app.Form.msgPicBox[0]);
+				}
+			}
+		}
+
+		[Fact]
+		public void MiniIconOneSavesTheSelectedBoxsFrameAsAJpegInPictures()
+		{
+			App.Clean();
+			// Windows always has a Pictures folder; Mono names it even where it does not exist.
+			string pictures = Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures)).FullName;
+			string[] before = Directory.GetFiles(pictures, "*_Cam1.jpg");
+			using (var camera = new Camera())
+			{
+				camera.Save(1, "MJPEG", MJpegCgi);
+				ShowLayout("1x1,1,one");
+				using (var app = new App())
+				{
+					WaitForFrames(app, 0);
+					Button snapShot = StartTests.Private<Button[]>(app.Form, "buttonsMiniIcon")[1];
+					app.Run(() => CallPrivate(app.Form, "SelectPictureBox", 0));
+					app.Run(() => CallPrivate(app.Form, "ButtonsMiniIcon_Click", snapShot, EventArgs.Empty));
+					// The JPEG is written beside the UI thread; the flag drops once it is done.
+					App.WaitFor(() => !StartTests.Private<bool>(app.Form, "snapShottingFlag"));
+				}
+			}
+			string[] made = Directory.GetFiles(pictures, "*_Cam1.jpg").Except(before).ToArray();
+			try
+			{
+				Assert.Single(made);
+				using (Image jpeg = Image.FromFile(made[0]))
+				{
+					Assert.Equal(ImageFormat.Jpeg.Guid, jpeg.RawFormat.Guid);
+					Assert.Equal(new Size(320, 240), jpeg.Size);
+				}
+			}
+			finally
+			{
+				foreach (string file in made) File.Delete(file);
+			}
+		}
+
+		[Fact]
+		public void CustomButtonsShowPerCameraAndSendTheirCgiToTheSelectedCamera()
+		{
+			App.Clean();
+			// Read through the ANSI INI functions (Shift-JIS on Windows, UTF-8 here): plain ASCII, no byte order mark.
+			File.WriteAllText(Path.Combine(App.IniPath, "custom_button.ini"),
+				"[BUTTON1]\r\nTEXT=Wiper\r\nLEFT=0.05\r\nTOP=0.15\r\nWIDTH=0.9\r\nHEIGHT=0.18\r\nCAMID=2\r\nACTIONCGI=http://<CAM>/axis-cgi/io/port.cgi?action=wiper\r\n"
+				+ "[BUTTON2]\r\nTEXT=Home\r\nLEFT=0.05\r\nTOP=0.35\r\nWIDTH=0.9\r\nHEIGHT=0.18\r\nCAMID=0\r\nACTIONCGI=http://<CAM>/axis-cgi/com/ptz.cgi?move=home\r\n",
+				Encoding.ASCII);
+			App.Ini["GENERAL", "USECUSTOMBUTTON"] = "TRUE";
+			App.Ini["GENERAL", "DISPPTZCONTROL"] = "TRUE";
+			// Two cameras at two addresses: two live streams from one address hold both HTTP connections
+			// allowed per address by default (ServicePointManager), and a command to it times out queued.
+			using (Camera camera = new Camera(), other = new Camera())
+			{
+				camera.Save(1, "MJPEG", MJpegCgi);
+				other.Save(2, "MJPEG", MJpegCgi);
+				ShowLayout("2x1,1-2,two");
+				using (var app = new App())
+				{
+					WaitForFrames(app, 0);
+					WaitForFrames(app, 1);
+					Button[] buttons = app.Form.buttonsCustom;
+					Func<int, bool[]> shownFor = box => app.Run(() =>
+					{
+						CallPrivate(app.Form, "SelectPictureBox", box);
+						return new[] { buttons[0].Visible, buttons[1].Visible };
+					});
+					Assert.Equal(new[] { true, true }, shownFor(1));
+					Assert.Equal(new[] { false, true }, shownFor(0));
+					app.Run(() => CallPrivate(app.Form, "ButtonsCustom_Click", buttons[1], EventArgs.Empty));
+					App.WaitFor(() => camera.Commands.Count >= 1);
+					Assert.Equal(new[] { "COMMAND GET /axis-cgi/com/ptz.cgi?move=home" }, camera.Commands);
+					Assert.Empty(other.Commands);
 				}
 			}
 		}
