@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -42,12 +41,6 @@ namespace ElveLia.Tests
 				}
 			}
 			return lit;
-		}
-
-		// Calls one of the main window's private methods, as its controls do; call on the UI thread.
-		private static void CallPrivate(FormMain form, string method, params object[] args)
-		{
-			typeof(FormMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
 		}
 
 		[Fact]
@@ -151,8 +144,8 @@ namespace ElveLia.Tests
 				{
 					WaitForFrames(app, 0);
 					Button snapShot = StartTests.Private<Button[]>(app.Form, "buttonsMiniIcon")[1];
-					app.Run(() => CallPrivate(app.Form, "SelectPictureBox", 0));
-					app.Run(() => CallPrivate(app.Form, "ButtonsMiniIcon_Click", snapShot, EventArgs.Empty));
+					app.Run(() => MainWindowTests.Invoke(app.Form, "SelectPictureBox", 0));
+					app.Run(() => MainWindowTests.Invoke(app.Form, "ButtonsMiniIcon_Click", snapShot, EventArgs.Empty));
 					// The JPEG is written beside the UI thread; the flag drops once it is done.
 					App.WaitFor(() => !StartTests.Private<bool>(app.Form, "snapShottingFlag"));
 				}
@@ -184,7 +177,7 @@ namespace ElveLia.Tests
 				Encoding.ASCII);
 			App.Ini["GENERAL", "USECUSTOMBUTTON"] = "TRUE";
 			App.Ini["GENERAL", "DISPPTZCONTROL"] = "TRUE";
-			// Two cameras at two addresses: two live streams from one address hold both HTTP connections
+			// Two cameras on two ports: two live streams from one address hold both HTTP connections
 			// allowed per address by default (ServicePointManager), and a command to it times out queued.
 			using (Camera camera = new Camera(), other = new Camera())
 			{
@@ -198,12 +191,12 @@ namespace ElveLia.Tests
 					Button[] buttons = app.Form.buttonsCustom;
 					Func<int, bool[]> shownFor = box => app.Run(() =>
 					{
-						CallPrivate(app.Form, "SelectPictureBox", box);
+						MainWindowTests.Invoke(app.Form, "SelectPictureBox", box);
 						return new[] { buttons[0].Visible, buttons[1].Visible };
 					});
 					Assert.Equal(new[] { true, true }, shownFor(1));
 					Assert.Equal(new[] { false, true }, shownFor(0));
-					app.Run(() => CallPrivate(app.Form, "ButtonsCustom_Click", buttons[1], EventArgs.Empty));
+					app.Run(() => MainWindowTests.Invoke(app.Form, "ButtonsCustom_Click", buttons[1], EventArgs.Empty));
 					App.WaitFor(() => camera.Commands.Count >= 1);
 					Assert.Equal(new[] { "COMMAND GET /axis-cgi/com/ptz.cgi?move=home" }, camera.Commands);
 					Assert.Empty(other.Commands);

@@ -10,7 +10,8 @@ namespace ElveLia.Tests
 	// The main window's own jobs, driven through its handlers.
 	public class MainWindowTests
 	{
-		private static void Invoke(FormMain form, string method, params object[] args)
+		// Calls one of the main window's private methods, as its controls do; call on the UI thread.
+		internal static void Invoke(FormMain form, string method, params object[] args)
 		{
 			typeof(FormMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
 		}
