@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,7 +23,7 @@ namespace ElveLia.Tests
 			{
 				app.Run(() =>
 				{
-					typeof(FormMain).GetMethod("SelectPictureBox", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Form, new object[] { 0 });
+					MainWindowTests.Invoke(app.Form, "SelectPictureBox", 0);
 					using (var bright = new FormBright(app.Form))
 					{
 						bright.Show(app.Form);
