@@ -504,9 +504,9 @@ namespace ElveLia
                 // AXIS V5925LEはエリアズーム未ショート
                 if (Command == "PtzAreaZoom")
                 {
-                    // For Axis, the zoom is 64000 divided by the selected width. A zero-width
-                    // selection divides by zero here, before the try block.
-                    Z = 64000 / (Math.Abs(SX - EX)); // 640*0.9*100
+                    // For Axis, the zoom is 64000 divided by the selected width. A selection
+                    // narrower than one pixel of the 640x480 frame counts as one pixel wide.
+                    Z = 64000 / Math.Max(1, Math.Abs(SX - EX)); // 640*0.9*100
                 }
             }
 
@@ -736,6 +736,7 @@ namespace ElveLia
                 catch (Exception ex)
                 {
                     System.Console.WriteLine(ex.ToString());
+                    strErr = ex.ToString();
                 }
 
                 Console.WriteLine(DateTime.Now.ToLongTimeString() + " " + strErr);
@@ -912,14 +913,20 @@ namespace ElveLia
                         zx2, zy2, zw, zh, GraphicsUnit.Pixel);
                     if (useContrastorBright)
                     {
-                        g.DrawImage(BrightContrast(picBoxBmpTemp, ct, br), 0, 0);
+                        using (Bitmap effected = BrightContrast(picBoxBmpTemp, ct, br))
+                        {
+                            g.DrawImage(effected, 0, 0);
+                        }
                     }
                 }
                 else if (useContrastorBright)
                 {
-                    g.DrawImage(BrightContrast(PicBoxBmp[pIndex], ct, br),
-                        new Rectangle(pLeft, pTop, pWidth, pHeight),
-                        zx2, zy2, zw, zh, GraphicsUnit.Pixel);
+                    using (Bitmap effected = BrightContrast(PicBoxBmp[pIndex], ct, br))
+                    {
+                        g.DrawImage(effected,
+                            new Rectangle(pLeft, pTop, pWidth, pHeight),
+                            zx2, zy2, zw, zh, GraphicsUnit.Pixel);
+                    }
                 }
                 else
                 {
@@ -955,8 +962,11 @@ namespace ElveLia
                         g2.DrawImage(PicBoxBmp[pIndex],
                             new Rectangle(0, 0, w2, h2),
                             0, 0, picBoxBmpWidth, picBoxBmpHeight, GraphicsUnit.Pixel);
-                        g2.DrawImage(BrightContrast(g2Bmp, ct, br),
-                            0, 0);
+                        using (Bitmap effected = BrightContrast(g2Bmp, ct, br))
+                        {
+                            g2.DrawImage(effected,
+                                0, 0);
+                        }
                         g.DrawImage(g2Bmp, x2, y2, w2, h2);
 
                         PicBoxBmpThumbN[pIndex] = new Bitmap(g2Bmp);
@@ -1016,6 +1026,7 @@ namespace ElveLia
                     if (FM.cDrawDelayRate[pIndex] >= 30)
                     {
                         SolidBrush sb = new SolidBrush(Color.Red);
+                        drawFont.Dispose();
                         drawFont = new Font("MS UI Gothic", fonts, GraphicsUnit.Pixel);
                         strMsg = "描画遅延率：" + string.Format(FM.cDrawDelayRate[pIndex].ToString()) + "%\r\n";
                         strMsg += "高負荷により描画遅延が発生しています。画像サイズ・フレームレート\r\n";
@@ -1030,8 +1041,11 @@ namespace ElveLia
                     drawFont.Dispose();
                 }
             }
-            // A copy is given to the PictureBox so the temporary bitmap can be disposed here.
+            // A copy is given to the PictureBox so the temporary bitmap can be disposed here. The
+            // picture it replaces is disposed on the UI thread, which paints the PictureBox.
+            Image oldImage = FM.pictureBoxs[pIndex].Image;
             FM.pictureBoxs[pIndex].Image = new Bitmap(picBoxBmpTemp);
+            FM.BeginInvoke((MethodInvoker)(() => oldImage?.Dispose()));
             g.Dispose();
             picBoxBmpTemp.Dispose();
             Interlocked.Increment(ref countMEPFinish[pIndex]);
@@ -1126,6 +1140,13 @@ namespace ElveLia
                             sIdx = 0; eIdx = 0;
                             int readedBytes = sm.Read(serBuf, 0, serBuf.Length);
 
+                            // 0 bytes: the camera ended the stream
+                            if (readedBytes == 0)
+                            {
+                                stopFlag = true;
+                                msg = "接続エラー（ストリーム終了）PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + LocalID;
+                            }
+
                             // 終了フラグチェック
                             // 他のスレッドから起動されていたら終了
                             if (latestThreadId[PicBoxNum - 1] - LocalID > 0)
@@ -1153,7 +1174,7 @@ namespace ElveLia
                             // 画像描画
                             if (readedBytes > 0 && !stopFlag)
                             {
-                                FM.cRecvBytes[PicBoxNum - 1] += readedBytes;
+                                lock (FM.cRecvBytes) { FM.cRecvBytes[PicBoxNum - 1] += readedBytes; }
 
                                 // The loop stops one byte early so that serBuf[roop + 1] stays
                                 // inside the bytes read for each two-byte marker check.
@@ -1588,8 +1609,8 @@ namespace ElveLia
             int iBias = brightness + 128;
 
             // Steps three bytes at a time across the whole buffer, row padding included. The last
-            // group is skipped when fewer than four bytes are left.
-            for (int k = 0; k + 4 - 1 < pixelBuffer.Length; k += 3)
+            // group is skipped when fewer than three bytes are left.
+            for (int k = 0; k + 3 - 1 < pixelBuffer.Length; k += 3)
             {
                 red = (((((pixelBuffer[k] - 128) * (int)contrast2) >> 10) + iBias));
                 green = (((((pixelBuffer[k + 1] - 128) * (int)contrast2) >> 10) + iBias));

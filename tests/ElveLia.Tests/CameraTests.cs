@@ -27,7 +27,7 @@ namespace ElveLia.Tests
 			Bitmap first = app.Form.formMainProc.PicBoxBmp[box];
 			// Each new frame replaces the picture, and the box shows the camera's light parts.
 			App.WaitFor(() => app.Form.formMainProc.PicBoxBmp[box] != null && app.Form.formMainProc.PicBoxBmp[box] != first);
-			Assert.True(Lit((Bitmap)app.Form.pictureBoxs[box].Image));
+			Assert.True(app.Run(() => Lit((Bitmap)app.Form.pictureBoxs[box].Image)));
 		}
 
 		private static bool Lit(Bitmap frame)
@@ -58,6 +58,12 @@ namespace ElveLia.Tests
 					WaitForFrames(app, 1);
 					Assert.StartsWith("H.264", app.Form.cCodec[1]);
 					Assert.Equal("", app.Form.msgPicBox[0]);
+					// The picture that the next frame replaces is released.
+					Image shown = app.Run(() => app.Form.pictureBoxs[0].Image);
+					App.WaitFor(() => app.Run(() => { try { return shown.Width < 0; } catch (ArgumentException) { return true; } }));
+					// A stream that the camera ends is a connection error at once, not at the 15 s reconnect.
+					camera.Dispose();
+					App.WaitFor(() => app.Form.msgPicBox[0] == "接続エラー", 5);
 				}
 			}
 		}
@@ -90,9 +96,12 @@ namespace ElveLia.Tests
 				{
 					app.Run(() => app.Form.formMainProc.SendCgiAsync(1, "PtzLeft_MouseDown"));
 					app.Run(() => app.Form.formMainProc.SendCgiAsync(1, "PtzPreset_MouseDown", "3"));
-					App.WaitFor(() => camera.Commands.Count >= 2);
+					// An area zoom less than one pixel wide in the 640x480 frame zooms as one pixel does.
+					app.Run(() => app.Form.formMainProc.SendCgiAsync(1, "PtzAreaZoom", "", 320, 240, 320, 200, 320, 280));
+					App.WaitFor(() => camera.Commands.Count >= 3);
 					Assert.Contains("COMMAND GET /axis-cgi/com/ptz.cgi?camera=1&continuouspantiltmove=-50,0", camera.Commands);
 					Assert.Contains("COMMAND GET /axis-cgi/com/ptz.cgi?camera=1&gotoserverpresetno=3", camera.Commands);
+					Assert.Contains("COMMAND GET /axis-cgi/com/ptz.cgi?camera=1&areazoom=320,240,64000&imagewidth=640&imageheight=480", camera.Commands);
 				}
 			}
 		}
