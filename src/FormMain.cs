@@ -965,6 +965,10 @@ namespace ElveLia {
 				g2.Clear(this.panelCamMain.BackColor);
 			}
 			
+			// The background it replaces below is disposed first.
+			if (panelCamMain.BackgroundImage != null) {
+				panelCamMain.BackgroundImage.Dispose();
+			}
 			if (selectedPictureBox >= 0) {
 				Pen blueP = new Pen(Color.Blue);
 				// The frame is 2 px wider than the gap so it stays visible, capped at 12 px.
@@ -1053,9 +1057,9 @@ namespace ElveLia {
 				}
 				// The file lands in My Pictures, named by timestamp and camera ID. In the
 				// temporary single view it uses that camera's ID.
-				String fnm = DateTime.Now.ToString("yyyyMMdd_hhmmss_") + "Cam" + camID.ToString() +".jpg";
+				String fnm = DateTime.Now.ToString("yyyyMMdd_HHmmss_") + "Cam" + camID.ToString() +".jpg";
 				fnm = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.MyPictures), fnm);
-				Bitmap bmp;
+				Bitmap bmp = null;
 				try {
 					bmp = (Bitmap)formMainProc.PicBoxBmp[selectedPictureBox].Clone();
 					await Task.Run(() => {
@@ -1064,6 +1068,9 @@ namespace ElveLia {
 					});
 				} catch (Exception e) {
 					Console.Write(e.ToString());
+				}
+				if (bmp != null) {
+					bmp.Dispose();
 				}
 				buttonsMiniIcon[1].BackColor = Color.WhiteSmoke;
 				snapShottingFlag = false;
@@ -1296,7 +1303,9 @@ namespace ElveLia {
 			
 			string buf = titleText[i];
 			System.Drawing.Brush myBrush = new SolidBrush(Color.Black);
-			e.Graphics.DrawString(buf, new Font("MS UI Gothic", height, GraphicsUnit.Pixel), myBrush, 0, 0);
+			Font myFont = new Font("MS UI Gothic", height, GraphicsUnit.Pixel);
+			e.Graphics.DrawString(buf, myFont, myBrush, 0, 0);
+			myFont.Dispose();
 			myBrush.Dispose();
 			
 		}			
@@ -1763,7 +1772,7 @@ namespace ElveLia {
 			// size.
 			if (prevWindowState.ToString() == "Maximized") {
 				if (WindowState.ToString() == "Normal") {
-					
+					prevWindowState = WindowState.ToString();
 					await Task.Run(() => {
 					     Thread.Sleep(100);
 					});
@@ -1811,7 +1820,7 @@ namespace ElveLia {
 				try {
 					Process.Start(tempStr);
 				} catch (Exception) {
-
+					MessageBox.Show("プログラムを起動できませんでした。", "起動エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 		}
@@ -2241,6 +2250,7 @@ namespace ElveLia {
 		                                    System.ComponentModel.CancelEventArgs e) {
 			
 			e.Cancel = cancelContextMenuPicBox;
+			cancelContextMenuPicBox = false;
 		}
 		void ContextMenuStripMain_Opening(object sender,
 		                                  System.ComponentModel.CancelEventArgs e) {
@@ -2538,6 +2548,9 @@ namespace ElveLia {
 				}
 			}
 			g.Dispose();
+			if (this.pictureBoxPtzCtrl.BackgroundImage != null) {
+				this.pictureBoxPtzCtrl.BackgroundImage.Dispose();
+			}
 			this.pictureBoxPtzCtrl.BackgroundImage = bmp;
 		}
 		
