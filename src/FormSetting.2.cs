@@ -255,9 +255,13 @@ namespace ElveLia
 
         private void FormSetting_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing always saves the camera tab, even after Cancel. The 0 passed afterwards
-            // tells the main form that no particular camera was chosen here.
-            this.SaveData(true);
+            // Closing saves the camera tab only after OK; Cancel and the window's close button
+            // drop the edits. The 0 passed afterwards tells the main form that no particular
+            // camera was chosen here.
+            if (this.DialogResult == DialogResult.OK)
+            {
+                this.SaveData(true);
+            }
             FM.ChangeMultiWindowFromFormSetting(0);
         }
 
@@ -367,6 +371,7 @@ namespace ElveLia
                 this.SaveOption();
                 FM.CheckDispCustomButton();
             }
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 

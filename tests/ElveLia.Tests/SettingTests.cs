@@ -64,6 +64,24 @@ namespace ElveLia.Tests
 		}
 
 		[Fact]
+		public void ACameraEditClosedWithCancelIsNotSaved()
+		{
+			App.Clean();
+			App.CamListIni["GENERAL", "CAM1TITLE"] = "door";
+			using (var app = new App())
+			{
+				app.Run(() =>
+				{
+					FormSetting setting = Open(app, 0);
+					Get<TextBox>(setting, "textBoxTitle").Text = "gate";
+					Call(setting, "ButtonCancel_Click");
+				});
+				Assert.Equal("door", App.CamListIni["GENERAL", "CAM1TITLE"]);
+				Assert.Equal("door", GlobalVar.CamList[1].Title);
+			}
+		}
+
+		[Fact]
 		public void ASavedMultiWindowOpensInTheMainWindow()
 		{
 			App.Clean();
