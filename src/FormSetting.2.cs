@@ -637,10 +637,9 @@ namespace ElveLia
             {
                 for (int i = 0; i < rows.Length; i++)
                 {
-                    // Only the first comma splits name from value, and anything after a second
-                    // comma is dropped. A URL, CGI or title containing a comma is therefore cut
-                    // short.
-                    string[] items = rows[i].Split(new char[] { ',' }); //カンマで０：項目名、１：項目の中身、に分離
+                    // Only the first comma splits name from value, so a URL, CGI or title
+                    // containing a comma is kept whole.
+                    string[] items = rows[i].Split(new char[] { ',' }, 2); //カンマで０：項目名、１：項目の中身、に分離
                     if (items.Length > 1)
                     {
                         // Key names are matched case-insensitively. Unknown keys, including the

@@ -228,5 +228,24 @@ namespace ElveLia.Tests
 				Assert.Equal("secret", new Crypto(237).DecryptFromBase64(App.CamListIni["GENERAL", "CAM3PASS"]));
 			}
 		}
+
+		[Fact]
+		public void ACgiWithACommaIsPastedWhole()
+		{
+			App.Clean();
+			App.CamListIni["GENERAL", "CAM1CGI"] = "cgi-bin/video.cgi?size=640,480&fps=5";
+			using (var app = new App())
+			{
+				string cgi = app.Run(() =>
+				{
+					FormSetting setting = Open(app, 0);
+					Call(setting, "ButtonCopy_Click");
+					Get<NumericUpDown>(setting, "numericUpDownCamID").Value = 3;
+					Call(setting, "ButtonPaste_Click");
+					return Get<TextBox>(setting, "textBoxCGI").Text;
+				});
+				Assert.Equal("cgi-bin/video.cgi?size=640,480&fps=5", cgi);
+			}
+		}
 	}
 }
