@@ -9,8 +9,9 @@ namespace ElveLia
         void DispMwLayout(string type, int mX=-1, int mY=-1)
         {
             // idx is the selected saved-layout slot; it indexes MultiWindowFree only for "Free",
-            // so a negative index reaches that array only when type is "Free".
+            // so a free layout with no slot selected is drawn like an empty type.
             int idx = listBoxMultiWindow.SelectedIndex;
+            if (type == "Free" && idx < 0) { type = ""; }
 
             int[] x = new int[GlobalVar.PicBoxMax];
             int[] y = new int[GlobalVar.PicBoxMax];
@@ -473,7 +474,7 @@ namespace ElveLia
                 string type = listViewMwType.Items[index].Text;
                 DispMwLayout(type);
                 textBoxMwType.Text = type;
-                if (type == "Free")
+                if (type == "Free" && listBoxMultiWindow.SelectedIndex >= 0)
                 {
                     buttonOpenFreeDesign.Visible = true;
                 }

@@ -107,6 +107,38 @@ namespace ElveLia.Tests
 		}
 
 		[Fact]
+		public void TheFreeTypePickedWithNoSavedLayoutSelectedShowsNoBoxes()
+		{
+			App.Clean();
+			using (var app = new App())
+			{
+				bool shown = app.Run(() =>
+				{
+					FormSetting setting = Open(app, 1);
+					Get<ListView>(setting, "listViewMwType").Items.Cast<ListViewItem>().First(i => i.Text == "Free").Selected = true;
+					return Get<TextBox[]>(setting, "textBoxCamID").Any(t => t.Visible);
+				});
+				Assert.False(shown);
+			}
+		}
+
+		[Fact]
+		public void TheFreeLayoutDesignerIsOfferedOnlyForASelectedLayout()
+		{
+			App.Clean();
+			using (var app = new App())
+			{
+				bool offered = app.Run(() =>
+				{
+					FormSetting setting = Open(app, 1);
+					Get<ListView>(setting, "listViewMwType").Items.Cast<ListViewItem>().First(i => i.Text == "Free").Selected = true;
+					return Get<Button>(setting, "buttonOpenFreeDesign").Visible;
+				});
+				Assert.False(offered);
+			}
+		}
+
+		[Fact]
 		public void AFreeLayoutBoxPlacedAndMovedInTheDesignerIsSavedOnCloseAndShownByTheMainWindow()
 		{
 			App.Clean();
