@@ -592,9 +592,8 @@ namespace ElveLia
                 PictureBox pic = (PictureBox)sender;
                 //ドロップされたデータ(文字列)を取得
                 string camID = (string)e.Data.GetData(typeof(string));
-                // List items are expected to start with "[id]"; without a ']' IndexOf returns -1
-                // and Substring throws.
-                string cameraID = camID.Substring(0, camID.IndexOf("]")).Replace("[","");
+                // List items start with "[id]"; text without a ']' is taken whole.
+                string cameraID = camID.Split(']')[0].Replace("[","");
 
                 System.Console.WriteLine("CamID=" + cameraID + " targetID=" + dragTargtID);
 

@@ -29,6 +29,15 @@ namespace ElveLia.Tests
 			return StartTests.Private<T>(setting, control);
 		}
 
+		// Raises a drag event of the layout thumbnail with text over a point of the thumbnail.
+		private static void Drag(FormSetting setting, string handler, string text, Point at)
+		{
+			PictureBox thumbnail = Get<PictureBox>(setting, "pictureBoxMwThumbnail");
+			Point screen = thumbnail.PointToScreen(at);
+			setting.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(setting, new object[] { thumbnail,
+				new DragEventArgs(new DataObject(text), 0, screen.X, screen.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
+		}
+
 		[Fact]
 		public void ACameraSavedWithOkIsStoredAndItsBoxShowsIt()
 		{
@@ -103,6 +112,25 @@ namespace ElveLia.Tests
 				Assert.Equal("2x1", app.Form.displayMode);
 				Assert.Equal(new[] { 3, 1, 0 }, StartTests.Private<int[]>(app.Form, "CamIdInPicBox").Take(3));
 				Assert.True(app.Run(() => app.Form.pictureBoxs[1].Visible && !app.Form.pictureBoxs[2].Visible));
+			}
+		}
+
+		[Fact]
+		public void PlainTextDroppedOnTheThumbnailLeavesTheBoxes()
+		{
+			App.Clean();
+			App.Ini["MULTIWINDOW", "MULTIWINDOW0"] = "2x1,1-2,gate";
+			using (var app = new App())
+			{
+				string id = app.Run(() =>
+				{
+					FormSetting setting = Open(app, 1);
+					setting.listBoxMultiWindow.SelectedIndex = 0;
+					Drag(setting, "PictureBoxMwThumbnail_DragOver", "gate", new Point(60, 45));
+					Drag(setting, "PictureBoxMwThumbnail_DragDrop", "gate", new Point(60, 45));
+					return Get<TextBox[]>(setting, "textBoxCamID")[0].Text;
+				});
+				Assert.Equal("1", id);
 			}
 		}
 
