@@ -267,6 +267,7 @@ namespace ElveLia
                     textBoxCamID[i].Visible = true;
                     textBoxCamID[i].BackColor = Color.White;
                 } // end draw layout
+                multiWindowChanged = false;
 
                 pictureBoxMwThumbnail.Image = img2;
 
@@ -376,8 +377,8 @@ namespace ElveLia
                         textBoxCamID[i].Visible = false;
                     }
                 }
-                // The change flag is cleared here only, in the grid branch; after a free layout it
-                // stays set, so later redraws refill the boxes from the ID list again.
+                // The change flag is cleared once the boxes are refilled, as in the free branch, so
+                // later redraws keep the IDs typed or dropped since.
                 multiWindowChanged = false;
                 pictureBoxMwThumbnail.Image = img2;
                 //ドラッグ先ターゲットを取得

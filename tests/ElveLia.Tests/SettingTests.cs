@@ -209,6 +209,27 @@ namespace ElveLia.Tests
 		}
 
 		[Fact]
+		public void AnIdDroppedOnAFreeLayoutBoxStaysWhenDraggedOverAgain()
+		{
+			App.Clean();
+			App.Ini["MULTIWINDOW", "MULTIWINDOW3"] = "Free,1-2,hall";
+			App.Ini["MULTIWINDOW", "MULTIWINDOWFREE3"] = "2,STRETCH,F5F5F5,PIC=0&X=0&Y=0&W=500&H=500:PIC=1&X=500&Y=0&W=500&H=500";
+			using (var app = new App())
+			{
+				string id = app.Run(() =>
+				{
+					FormSetting setting = Open(app, 1);
+					setting.listBoxMultiWindow.SelectedIndex = 3;
+					Drag(setting, "PictureBoxMwThumbnail_DragOver", "[4] 192.0.2.4", new Point(60, 45));
+					Drag(setting, "PictureBoxMwThumbnail_DragDrop", "[4] 192.0.2.4", new Point(60, 45));
+					Drag(setting, "PictureBoxMwThumbnail_DragOver", "[5] 192.0.2.5", new Point(180, 45));
+					return Get<TextBox[]>(setting, "textBoxCamID")[0].Text;
+				});
+				Assert.Equal("4", id);
+			}
+		}
+
+		[Fact]
 		public void ARegisteredSequenceStepIsSaved()
 		{
 			App.Clean();
