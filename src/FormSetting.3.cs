@@ -145,7 +145,9 @@ namespace ElveLia
                 }
             }
             //サムネイル表示領域の画像を削除
+            Image oldThumbnail = pictureBoxMwThumbnail.Image;
             pictureBoxMwThumbnail.Image = null;
+            if (oldThumbnail != null) { oldThumbnail.Dispose(); }
 
             // Integer division happens before the float conversion, so a width of 301 with gridX 3
             // gives 100, not 100.33; the last column can leave a thin unused strip.
@@ -171,6 +173,7 @@ namespace ElveLia
                 // ColorTranslator.FromHtml.
                 if (GlobalVar.MultiWindowFree[idx].BackColor != null)
                 {
+                    sb.Dispose();
                     sb = new SolidBrush(ColorTranslator.FromHtml("#" + GlobalVar.MultiWindowFree[idx].BackColor));
                 }
                 grp.FillRectangle(sb, 0, 0, pictureBoxMwThumbnail.ClientSize.Width, pictureBoxMwThumbnail.ClientSize.Height);
@@ -183,6 +186,7 @@ namespace ElveLia
                     grp.DrawImage(imgFreeBg, 0, 0, pictureBoxMwThumbnail.ClientSize.Width, pictureBoxMwThumbnail.ClientSize.Height);
                     refW = imgFreeBg.Width;
                     refH = imgFreeBg.Height;
+                    imgFreeBg.Dispose();
                 }
                 else if (GlobalVar.MultiWindowFree[idx].LayoutMode == "FIX")
                 {
@@ -234,7 +238,9 @@ namespace ElveLia
                     }
 
                     fontSize = (int)(wSize * 0.3f);
+                    font.Dispose();
                     font = new Font("MS UI Gothic", fontSize, GraphicsUnit.Pixel);
+                    sb.Dispose();
                     sb = new SolidBrush(Color.Silver);
                     grp.FillRectangle(sb, xPos, yPos, wSize, hSize);
 
@@ -263,10 +269,11 @@ namespace ElveLia
                     // Boxes sit right of the cell's top-left corner so the drawn cell number stays
                     // visible.
                     textBoxCamID[i].Location = new Point((int)(xPos + boxW * 0.4f), (int)(yPos + boxH * 0.1f));
-                    textBoxCamID[i].Font = new Font("MS UI Gothic", fontSize, GraphicsUnit.Pixel);
+                    if (textBoxCamID[i].Font.Size != fontSize) { textBoxCamID[i].Font = new Font("MS UI Gothic", fontSize, GraphicsUnit.Pixel); }
                     textBoxCamID[i].Visible = true;
                     textBoxCamID[i].BackColor = Color.White;
                 } // end draw layout
+                sb.Dispose();
                 multiWindowChanged = false;
 
                 pictureBoxMwThumbnail.Image = img2;
@@ -313,6 +320,7 @@ namespace ElveLia
                         // This font is sized from the design width, not from the scaled pixel
                         // width used elsewhere.
                         fontSize = (int)(GlobalVar.MultiWindowFree[idx].FreeCam[i].W * 0.1);
+                        font.Dispose();
                         font = new Font("MS UI Gothic", fontSize, GraphicsUnit.Pixel);
                         grp2.FillRectangle(Brushes.AliceBlue, xPos1, yPos1, xPos2 - xPos1, yPos2 - yPos1);
                         grp2.DrawString((i + 1).ToString(), font, Brushes.Blue, xPos1, yPos1);
@@ -328,6 +336,7 @@ namespace ElveLia
             {
 
                 fontSize = (int)(itemW * 0.2);
+                font.Dispose();
                 font = new Font("MS UI Gothic", fontSize, GraphicsUnit.Pixel);
 
                 for (int i = 0; i < size; i++)
@@ -368,7 +377,7 @@ namespace ElveLia
                         // The box is centred horizontally in the cell and set a little below its
                         // vertical middle.
                         textBoxCamID[i].Location = new Point((int)(xPos +boxW / 2), (int)(yPos + (itemH * h[i] - boxH )*0.6f));
-                        textBoxCamID[i].Font = new Font("MS UI Gothic", fontSize, GraphicsUnit.Pixel);
+                        if (textBoxCamID[i].Font.Size != fontSize) { textBoxCamID[i].Font = new Font("MS UI Gothic", fontSize, GraphicsUnit.Pixel); }
                         textBoxCamID[i].Visible = true;
                         textBoxCamID[i].BackColor = Color.White;
                     }
@@ -394,6 +403,7 @@ namespace ElveLia
                         img2 = (Bitmap)pictureBoxMwThumbnail.Image;
                         System.Drawing.Graphics grp2 = System.Drawing.Graphics.FromImage(img2);
                         fontSize = (int)(itemW * 0.2);
+                        font.Dispose();
                         font = new Font("MS UI Gothic", fontSize, GraphicsUnit.Pixel);
                         xPos1 = (int)((float)x[i] * itemW);
                         yPos1 = (int)((float)y[i] * itemH);
