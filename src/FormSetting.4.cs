@@ -13,7 +13,7 @@ namespace ElveLia
         private void SaveOption()
         {
             GlobalVar.BorderSize = 2;
-            int.TryParse(textBoxBorderSize.Text, out GlobalVar.BorderSize);
+            if (int.TryParse(textBoxBorderSize.Text, out int borderSize)) { GlobalVar.BorderSize = borderSize; }
             // The border size is kept within 0..10, so 15 is stored as 10 and -3 as 0.
             if (GlobalVar.BorderSize < 0)
             {
