@@ -354,7 +354,7 @@ namespace ElveLia
             e.DrawBackground();
             // The scale factor is DPI relative to 96. At 144 dpi it is 1.5, so the text starts 30
             // pixels right of the item's left edge, clear of the 20x20 icon.
-            float bufDPI = new Form().CreateGraphics().DpiX / 96;
+            float bufDPI = e.Graphics.DpiX / 96;
 
             //表示文字調整
             if (e.Index > -1)
