@@ -220,9 +220,9 @@ namespace ElveLia.Tests
 				{
 					FormSetting setting = Open(app, 1);
 					setting.listBoxMultiWindow.SelectedIndex = 3;
-					Drag(setting, "PictureBoxMwThumbnail_DragOver", "[4] 192.0.2.4", new Point(60, 45));
-					Drag(setting, "PictureBoxMwThumbnail_DragDrop", "[4] 192.0.2.4", new Point(60, 45));
-					Drag(setting, "PictureBoxMwThumbnail_DragOver", "[5] 192.0.2.5", new Point(180, 45));
+					Drag(setting, "PictureBoxMwThumbnail_DragOver", "[4] cam4", new Point(60, 45));
+					Drag(setting, "PictureBoxMwThumbnail_DragDrop", "[4] cam4", new Point(60, 45));
+					Drag(setting, "PictureBoxMwThumbnail_DragOver", "[5] cam5", new Point(180, 45));
 					return Get<TextBox[]>(setting, "textBoxCamID")[0].Text;
 				});
 				Assert.Equal("4", id);
