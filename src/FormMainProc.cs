@@ -1361,9 +1361,10 @@ namespace ElveLia
                     lastCgiSize[PicBoxNum - 1] = "Large";
                 }
 
-                // User and password go inside the RTSP URL. The console line below leaves them
-                // out, so keep any new logging of this string in the same form.
-                cgi = "rtsp://" + cgiUser + ":" + cgiPass + "@" + cgiUrl + ":" + cgiPort + "/" + cgiServer;
+                // User and password go inside the RTSP URL, escaped so that '@', ':' or '/' in
+                // them stay theirs. The console line below leaves them out, so keep any new
+                // logging of this string in the same form.
+                cgi = "rtsp://" + Uri.EscapeDataString(cgiUser) + ":" + Uri.EscapeDataString(cgiPass) + "@" + cgiUrl + ":" + cgiPort + "/" + cgiServer;
                 System.Console.WriteLine("livestreamSource=rtsp://" + cgiUrl + ":" + cgiPort + "/" + cgiServer);
 
                 reStartFlag = false;
