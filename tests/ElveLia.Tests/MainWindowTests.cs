@@ -11,9 +11,9 @@ namespace ElveLia.Tests
 	public class MainWindowTests
 	{
 		// Calls one of the main window's private methods, as its controls do; call on the UI thread.
-		internal static void Invoke(FormMain form, string method, params object[] args)
+		internal static void Invoke(Form form, string method, params object[] args)
 		{
-			typeof(FormMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+			form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
 		}
 
 		[Fact]

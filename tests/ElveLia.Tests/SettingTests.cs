@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,9 +9,9 @@ namespace ElveLia.Tests
 	// The settings window, opened from the main window and driven through its own handlers.
 	public class SettingTests
 	{
-		internal static void Call(object form, string handler)
+		internal static void Call(Form form, string handler)
 		{
-			form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+			MainWindowTests.Invoke(form, handler, null, EventArgs.Empty);
 		}
 
 		// Opens the settings window as the Setting button does; call on the UI thread.
@@ -34,8 +33,8 @@ namespace ElveLia.Tests
 		{
 			PictureBox thumbnail = Get<PictureBox>(setting, "pictureBoxMwThumbnail");
 			Point screen = thumbnail.PointToScreen(at);
-			setting.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(setting, new object[] { thumbnail,
-				new DragEventArgs(new DataObject(text), 0, screen.X, screen.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
+			MainWindowTests.Invoke(setting, handler, thumbnail,
+				new DragEventArgs(new DataObject(text), 0, screen.X, screen.Y, DragDropEffects.Copy, DragDropEffects.Copy));
 		}
 
 		[Fact]
@@ -190,8 +189,8 @@ namespace ElveLia.Tests
 					Panel panel = StartTests.Private<Panel>(design, "panelMain");
 					Point drop = panel.PointToScreen(new Point(20, 30));
 					object tool = StartTests.Private<ListBox>(design, "listBoxFreeTool").Items[0];
-					design.GetType().GetMethod("PanelMain_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(design, new object[] { panel,
-						new DragEventArgs(new DataObject(tool), 0, drop.X, drop.Y, DragDropEffects.All, DragDropEffects.Copy) });
+					MainWindowTests.Invoke(design, "PanelMain_DragDrop", panel,
+						new DragEventArgs(new DataObject(tool), 0, drop.X, drop.Y, DragDropEffects.All, DragDropEffects.Copy));
 					PictureBox box = StartTests.Private<PictureBox[]>(design, "pictureBoxs")[0];
 					Point at = box.Location;
 					box.Location = new Point(200, 150);
