@@ -115,20 +115,20 @@ namespace ElveLia
 		}
 		private Cursor GetCursor(int x, int y, Control ctr)
 		{
-			bool result_w = false;
-			bool result_h = false;
+			bool onRightEdge = false;
+			bool onBottomEdge = false;
 
 			if (isResizing == true)
 				return cursor;
 
-			result_w = ( x >= ctr.Size.Width - 4 && x <= ctr.Size.Width + 4);
-			result_h = (y >= ctr.Size.Height - 4 && y <= ctr.Size.Height + 4);
+			onRightEdge = ( x >= ctr.Size.Width - 4 && x <= ctr.Size.Width + 4);
+			onBottomEdge = (y >= ctr.Size.Height - 4 && y <= ctr.Size.Height + 4);
 
-			if (result_w && result_h)
+			if (onRightEdge && onBottomEdge)
 				return Cursors.SizeNWSE;
-			else if (result_w)
+			else if (onRightEdge)
 				return Cursors.SizeWE;
-			else if (result_h)
+			else if (onBottomEdge)
 				return Cursors.SizeNS;
 			else if (isDragging)
 				return cursor;

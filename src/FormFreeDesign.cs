@@ -173,16 +173,16 @@ namespace ElveLia
             //背景画像設定
             string bufImgPath = System.IO.Path.Combine(iniPath, "img") + System.IO.Path.DirectorySeparatorChar;
             string fileName = "free-back-" + multiWindowIndex.ToString() + ".png";
-            string argImg = bufImgPath + fileName;
+            string backImagePath = bufImgPath + fileName;
 
             //画像判断
-            if (System.IO.File.Exists(argImg))
+            if (System.IO.File.Exists(backImagePath))
             {
                 try
                 {
-                    using (System.IO.FileStream fs_writer = new System.IO.FileStream(argImg, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                    using (System.IO.FileStream stream = new System.IO.FileStream(backImagePath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                     {
-                        using (Image image = Image.FromStream(fs_writer))
+                        using (Image image = Image.FromStream(stream))
                         {
                             // The clone is taken inside the using blocks so the panel keeps its
                             // own Image after the stream and source image are disposed.
@@ -208,7 +208,7 @@ namespace ElveLia
                 {
                     System.IO.Directory.CreateDirectory(bufImgPath);
                 }
-                bufImage.Save(argImg);
+                bufImage.Save(backImagePath);
                 bufImage.Dispose();
             }
 
@@ -374,10 +374,10 @@ namespace ElveLia
                     backBrush.Dispose();
                 }
 
-                string forecolor = ((ListBox)sender).Items[e.Index].ToString();
+                string itemText = ((ListBox)sender).Items[e.Index].ToString();
                 //画像表示
                 if (e.Index == 0) e.Graphics.DrawImage(ElveLia.Properties.Resources.picF_20x20, e.Bounds.X, e.Bounds.Y);
-                e.Graphics.DrawString(forecolor, e.Font, forecolorBrush, e.Bounds.X + 20 * bufDPI, e.Bounds.Y + 1);
+                e.Graphics.DrawString(itemText, e.Font, forecolorBrush, e.Bounds.X + 20 * bufDPI, e.Bounds.Y + 1);
 
                 forecolorBrush.Dispose();
 
@@ -510,9 +510,9 @@ namespace ElveLia
                 string fileName = openFileDialog1.FileName;
                 try
                 {
-                    using (System.IO.FileStream fs_writer = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                    using (System.IO.FileStream stream = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                     {
-                        using (Image image = Image.FromStream(fs_writer))
+                        using (Image image = Image.FromStream(stream))
                         {
                             Bitmap bmp = (Bitmap)image.Clone();
 
@@ -526,16 +526,16 @@ namespace ElveLia
                             if (bmp.Width > 4096 || bmp.Height > 4096)
                             {
                                 //縦横の比率を算出
-                                float imgSize = (float)bmp.Width / (float)bmp.Height;
+                                float aspectRatio = (float)bmp.Width / (float)bmp.Height;
                                 //横が大きい場合
                                 if (bmp.Width > bmp.Height)
                                 {
                                     imgWidth = 4096;
-                                    imgHeight = (int)(4096 / imgSize);
+                                    imgHeight = (int)(4096 / aspectRatio);
                                 }
                                 else
                                 {
-                                    imgWidth = (int)(4096 * imgSize);
+                                    imgWidth = (int)(4096 * aspectRatio);
                                     imgHeight = 4096;
                                 }
 
