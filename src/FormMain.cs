@@ -1138,41 +1138,41 @@ namespace ElveLia {
 					}
 				}
 				
-			    float th;
-				int th1;
-				int th2;
+			    float thumbScale;
+				int thumbLeft;
+				int thumbTop;
 				// In digital-zoom mode the selected box draws a thumbnail at 0.2 scale in its
-				// bottom-right corner, with a frame marking the zoomed region. zf4 is trimmed so
+				// bottom-right corner, with a frame marking the zoomed region. frameH is trimmed so
 				// the frame never reaches past the bottom edge of the box.
 				if (i == selectedPictureBox && pictureBoxZoomMode == 1) {
-					th = 0.2f;
-					th1 = (int)(fullWidth - fitWidth * th);
-					th2 = (int)(fullHeight - fitHeight * th);
-					int zf1 = (int)(th1 + ((rawStartX * fitWidth / rawWidth) * th));
-					int zf2 = (int)(th2 + ((rawStartY * fitHeight / rawHeight) * th));
-					int zf3 = (int)(fitWidth / zoomMagnification * th);
-					int zf4 = (int)(fitHeight / zoomMagnification * th);
-					if (zf2 + zf4 >= fullHeight) {
-						zf4 = fullHeight - zf2 - 1;
+					thumbScale = 0.2f;
+					thumbLeft = (int)(fullWidth - fitWidth * thumbScale);
+					thumbTop = (int)(fullHeight - fitHeight * thumbScale);
+					int frameX = (int)(thumbLeft + ((rawStartX * fitWidth / rawWidth) * thumbScale));
+					int frameY = (int)(thumbTop + ((rawStartY * fitHeight / rawHeight) * thumbScale));
+					int frameW = (int)(fitWidth / zoomMagnification * thumbScale);
+					int frameH = (int)(fitHeight / zoomMagnification * thumbScale);
+					if (frameY + frameH >= fullHeight) {
+						frameH = fullHeight - frameY - 1;
 					}
-					e.Graphics.DrawRectangle(Pens.PaleGreen, new Rectangle(zf1, zf2, zf3, zf4));
+					e.Graphics.DrawRectangle(Pens.PaleGreen, new Rectangle(frameX, frameY, frameW, frameH));
 					
 					int f1 = (int)(fullWidth * 0.03);
 					Font f = new Font("MS UI Gothic", f1, GraphicsUnit.Pixel);
-					e.Graphics.DrawString("Digital Zoom x" + zoomMagnification.ToString("0.0"), f, System.Drawing.Brushes.White, th1 -8 * f1, fullHeight -1.5f * f1);
+					e.Graphics.DrawString("Digital Zoom x" + zoomMagnification.ToString("0.0"), f, System.Drawing.Brushes.White, thumbLeft -8 * f1, fullHeight -1.5f * f1);
 					f.Dispose();
 					
 				}
 				
 				if (mouseDraggingMode == "DZoomRectangle" && i == selectedPictureBox) {
 					//選択したPictureBoxにズームレクタングル矩形を描く。
-					Pen redP = new Pen(Color.PaleGreen, 2);
-					redP.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-					e.Graphics.DrawRectangle(redP
+					Pen zoomRectPen = new Pen(Color.PaleGreen, 2);
+					zoomRectPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+					e.Graphics.DrawRectangle(zoomRectPen
 					                         , ZoomRectangleStartP.X, ZoomRectangleStartP.Y
 					                         , Math.Abs(ZoomRectangleStartP.X - ZoomRectangleEndP.X)
 					                         , Math.Abs(ZoomRectangleStartP.Y - ZoomRectangleEndP.Y));
-					redP.Dispose();
+					zoomRectPen.Dispose();
 				}
 				
 
@@ -1871,28 +1871,28 @@ namespace ElveLia {
 						float bX = GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseX;
 						float bY = GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseY;
 						// Zooming out can leave the view hanging past the frame edge, so the base
-						// is pulled back in. t0 is the far edge of the view (base plus half the
-						// view width), and t3 is the limit. The limit sits slightly beyond 0.5,
-						// allowing a small overshoot. At 2x, t3 = 0.5+log10(2)*0.2/2 = 0.53. A
-						// base of 0.4 gives t0=0.65, so the base becomes 0.4-0.12 = 0.28.
-						float t0 = bX + Math.Sign(bX) * (0.5f / ((float)zoomMagnification + 1));
-						float t1 = bY + Math.Sign(bY) * (0.5f / ((float)zoomMagnification + 1));
-						float expandX = bX;
-						float expandY = bY;
+						// is pulled back in. edgeX is the far edge of the view (base plus half the
+						// view width), and limit is its bound. The limit sits slightly beyond 0.5,
+						// allowing a small overshoot. At 2x, limit = 0.5+log10(2)*0.2/2 = 0.53. A
+						// base of 0.4 gives edgeX=0.65, so the base becomes 0.4-0.12 = 0.28.
+						float edgeX = bX + Math.Sign(bX) * (0.5f / ((float)zoomMagnification + 1));
+						float edgeY = bY + Math.Sign(bY) * (0.5f / ((float)zoomMagnification + 1));
+						float clampedX = bX;
+						float clampedY = bY;
 						float t2 = ((float)zoomMagnification + 1);
-						float t3 = 0.5f + (float)Math.Log10(t2) * 0.2f / t2;
-						if (t0 > t3) {
-							expandX = bX - (t0 - t3);
-						} else if (t0 < -t3) {
-							expandX = bX - (t0 + t3);
+						float limit = 0.5f + (float)Math.Log10(t2) * 0.2f / t2;
+						if (edgeX > limit) {
+							clampedX = bX - (edgeX - limit);
+						} else if (edgeX < -limit) {
+							clampedX = bX - (edgeX + limit);
 						}
-						if (t1 > t3) {
-							expandY = bY - (t1 - t3);
-						} else if (t1 < -t3) {
-							expandY = bY - (t1 + t3);
+						if (edgeY > limit) {
+							clampedY = bY - (edgeY - limit);
+						} else if (edgeY < -limit) {
+							clampedY = bY - (edgeY + limit);
 						}
-						GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseX = expandX;
-						GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseY = expandY;
+						GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseX = clampedX;
+						GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseY = clampedY;
 					}
 					GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomMagnification = (float)zoomMagnification;
 					pictureBoxs[selectedPictureBox].Invalidate();
@@ -1956,17 +1956,17 @@ namespace ElveLia {
 				
 				if (mouseDraggingMode == "DZoomRectangle") {
 
-					Point wkP1 , wkP2;
-					wkP1 = new Point();
-					wkP2 = new Point();
+					Point topLeft , bottomRight;
+					topLeft = new Point();
+					bottomRight = new Point();
 
-					wkP1.X = Math.Min(MouseDownP.X, e.X);
-					wkP1.Y = Math.Min(MouseDownP.Y, e.Y);
-					wkP2.X = Math.Max(MouseDownP.X, e.X);
-					wkP2.Y = Math.Max(MouseDownP.Y, e.Y);
+					topLeft.X = Math.Min(MouseDownP.X, e.X);
+					topLeft.Y = Math.Min(MouseDownP.Y, e.Y);
+					bottomRight.X = Math.Max(MouseDownP.X, e.X);
+					bottomRight.Y = Math.Max(MouseDownP.Y, e.Y);
 
-					ZoomRectangleStartP = wkP1;
-					ZoomRectangleEndP = wkP2;
+					ZoomRectangleStartP = topLeft;
+					ZoomRectangleEndP = bottomRight;
 					
 					pictureBoxs[selectedPictureBox].Invalidate();
 					
@@ -1982,8 +1982,8 @@ namespace ElveLia {
 						// a smaller part of the frame. The new base is taken from the stBaseX/Y
 						// captured on mouse down, not from the previous move, so the pan never
 						// builds up rounding drift.
-						float zoomWdX = (float)diffX / (float)imgArea[i].Width / zoomRatio * 1.0f;
-						float zoomWdY = (float)diffY / (float)(float)imgArea[i].Height / zoomRatio * 1.0f;
+						float zoomWdX = (float)diffX / (float)imgArea[i].Width / zoomRatio;
+						float zoomWdY = (float)diffY / (float)imgArea[i].Height / zoomRatio;
 						
 						// The thumbnail is drawn at 1/5 scale, and dragging inside it moves the
 						// view window rather than the picture. That is why the shift is scaled by
@@ -2001,24 +2001,23 @@ namespace ElveLia {
 						float bY = GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseY;
 						// This uses the same edge limit as the wheel zoom-out, computed with the
 						// full ratio (already +1).
-						float t0 = bX + Math.Sign(bX) * (0.5f / ((float)zoomRatio));
-						float t1 = bY + Math.Sign(bY) * (0.5f / ((float)zoomRatio));
-						float expandX = bX;
-						float expandY = bY;
-						float t2 = ((float)zoomRatio);
-						float t3 = 0.5f + (float)Math.Log10(t2) * 0.2f / t2;
-						if (t0 > t3) {
-							expandX = bX - (t0 - t3);
-						} else if (t0 < -t3) {
-							expandX = bX - (t0 + t3);
+						float edgeX = bX + Math.Sign(bX) * (0.5f / zoomRatio);
+						float edgeY = bY + Math.Sign(bY) * (0.5f / zoomRatio);
+						float clampedX = bX;
+						float clampedY = bY;
+						float limit = 0.5f + (float)Math.Log10(zoomRatio) * 0.2f / zoomRatio;
+						if (edgeX > limit) {
+							clampedX = bX - (edgeX - limit);
+						} else if (edgeX < -limit) {
+							clampedX = bX - (edgeX + limit);
 						}
-						if (t1 > t3) {
-							expandY = bY - (t1 - t3);
-						} else if (t1 < -t3) {
-							expandY = bY - (t1 + t3);
+						if (edgeY > limit) {
+							clampedY = bY - (edgeY - limit);
+						} else if (edgeY < -limit) {
+							clampedY = bY - (edgeY + limit);
 						}
-						GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseX = expandX;
-						GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseY = expandY;
+						GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseX = clampedX;
+						GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseY = clampedY;
 
 						pictureBoxs[i].Invalidate();
 					}
@@ -2069,7 +2068,7 @@ namespace ElveLia {
 							
 							float baseX = GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseX + newZoomBaseX;
 							float baseY = GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseY + newZoomBaseY;
-							float zoom2ndWd = currentZoomMultiple * newZoomFactor; //倍率の積ではなく大きい方を採用するには starX, endX連立で解く必要あり
+							float newZoomRatio = currentZoomMultiple * newZoomFactor; //倍率の積ではなく大きい方を採用するには starX, endX連立で解く必要あり
 							
 							// On the thumbnail the centre of the thumbnail lies 10% of the image
 							// width from the right edge. Offsets are multiplied by 5 to undo the
@@ -2079,11 +2078,11 @@ namespace ElveLia {
 							if (DZoomInThumbnail) {//ズームインサムネイル上をドラックしたら、倍率に関わらずサムネイル上から単純に矩形で取る
 								baseX = (float)((bX - (pictureBoxs[i].Width - imgArea[i].Width * 0.1)) * 5 / imgArea[i].Width);
 								baseY = (float)((bY - (pictureBoxs[i].Height - imgArea[i].Height * 0.1)) * 5 / imgArea[i].Height);
-								zoom2ndWd = newZoomFactor / 5;
-								if (zoom2ndWd < 1.0f) {
+								newZoomRatio = newZoomFactor / 5;
+								if (newZoomRatio < 1.0f) {
 									baseX = 0.0f;
 									baseY = 0.0f;
-									zoom2ndWd = 1.0f;
+									newZoomRatio = 1.0f;
 								}
 							}
 							
@@ -2102,13 +2101,13 @@ namespace ElveLia {
 							if (baseY < -0.49) {
 								baseY = -0.49f;
 							}
-							if (zoom2ndWd > 10.0f) {
-								zoom2ndWd = 10.0f;
+							if (newZoomRatio > 10.0f) {
+								newZoomRatio = 10.0f;
 							}
 							
 							GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseX = baseX;
 							GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseY = baseY;
-							GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomMagnification = zoom2ndWd - 1.0f;
+							GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomMagnification = newZoomRatio - 1.0f;
 							
 							pictureBoxs[i].Invalidate();
 						} else if (pictureBoxZoomMode == 2) {
@@ -2172,11 +2171,9 @@ namespace ElveLia {
 							float newZoomBaseX = (float)fitX / (float)imgArea[i].Width / currentZoomMultiple;
 							float newZoomBaseY = (float)fitY / (float)imgArea[i].Height / currentZoomMultiple;
 
-							float newZoomFactor  = 1.0f;
-
 							float baseX = GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseX + newZoomBaseX;
 							float baseY = GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseY + newZoomBaseY;
-							float zoom2ndWd = currentZoomMultiple * newZoomFactor;
+							float newZoomRatio = currentZoomMultiple;
 							
 							if (DZoomInThumbnail) {//ズームインサムネイル上をクリックしたら、サムネイル上の位置を表示する
 								baseX = (float)((bX - (pictureBoxs[i].Width - imgArea[i].Width * 0.1)) * 5 / imgArea[i].Width);
@@ -2185,27 +2182,27 @@ namespace ElveLia {
 
 							GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseX = baseX;
 							GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseY = baseY;
-							GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomMagnification = zoom2ndWd - 1.0f;
+							GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomMagnification = newZoomRatio - 1.0f;
 							
 							float bX2 = GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseX;
 							float bY2 = GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[selectedPictureBox].ZoomBaseY;
-							float t0 = bX2 + Math.Sign(bX2) * (0.5f / ((float)zoom2ndWd));
-							float t1 = bY2 + Math.Sign(bY2) * (0.5f / ((float)zoom2ndWd));
+							float edgeX = bX2 + Math.Sign(bX2) * (0.5f / newZoomRatio);
+							float edgeY = bY2 + Math.Sign(bY2) * (0.5f / newZoomRatio);
 							baseX = bX2;
 							baseY = bY2;
 							// Unlike the wheel and the drag, the click clamp uses exactly 0.5, so
 							// the view edge stops at the frame edge. At 2x a base of 0.4 becomes
 							// 0.25.
-							float rayon = 0.5f;
-							if (t0 > rayon) {
-								baseX = bX2 - (t0 - rayon);
-							} else if (t0 < -rayon) {
-								baseX = bX2 - (t0 + rayon);
+							float edgeLimit = 0.5f;
+							if (edgeX > edgeLimit) {
+								baseX = bX2 - (edgeX - edgeLimit);
+							} else if (edgeX < -edgeLimit) {
+								baseX = bX2 - (edgeX + edgeLimit);
 							}
-							if (t1 > rayon) {
-								baseY = bY2 - (t1 - rayon);
-							} else if (t1 < -rayon) {
-								baseY = bY2 - (t1 + rayon);
+							if (edgeY > edgeLimit) {
+								baseY = bY2 - (edgeY - edgeLimit);
+							} else if (edgeY < -edgeLimit) {
+								baseY = bY2 - (edgeY + edgeLimit);
 							}
 							
 							
