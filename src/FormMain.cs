@@ -192,12 +192,12 @@ namespace ElveLia {
 			
 			// A missing MYLOCATION is saved from the current location. A value without a comma
 			// throws on stArr[1] and ends at (0,0).
-			string ary = iniSub["GENERAL", "MYLOCATION"];
-			if (ary == "") {
-				ary = Left.ToString() + "," + Top.ToString();
-				iniSub["GENERAL", "MYLOCATION"] = ary;
+			string pair = iniSub["GENERAL", "MYLOCATION"];
+			if (pair == "") {
+				pair = Left.ToString() + "," + Top.ToString();
+				iniSub["GENERAL", "MYLOCATION"] = pair;
 			}
-			string[] stArr = ary.Split(',');
+			string[] stArr = pair.Split(',');
 			try {
 				if (stArr.Length >= 1) {
 					Location = new Point(Convert.ToInt32(stArr[0]),
@@ -208,12 +208,12 @@ namespace ElveLia {
 			}
 
 			
-			ary = iniSub["GENERAL", "MYSIZE"];
-			if (ary == "") {
-				ary = Width.ToString() + "," + Height.ToString();
-				iniSub["GENERAL", "MYSIZE"] = ary;
+			pair = iniSub["GENERAL", "MYSIZE"];
+			if (pair == "") {
+				pair = Width.ToString() + "," + Height.ToString();
+				iniSub["GENERAL", "MYSIZE"] = pair;
 			}
-			stArr = ary.Split(',');
+			stArr = pair.Split(',');
 			try {
 				if (stArr.Length >= 1) {
 					this.Size = new Size(Convert.ToInt32(stArr[0]),
@@ -334,10 +334,10 @@ namespace ElveLia {
 		}
 		
 		void IniWrite () {
-			string ary = Left.ToString() + "," + Top.ToString();
-			iniSub["GENERAL", "MYLOCATION"] = ary;
-			ary = Width.ToString() + "," + Height.ToString();
-			iniSub["GENERAL", "MYSIZE"] = ary;
+			string pair = Left.ToString() + "," + Top.ToString();
+			iniSub["GENERAL", "MYLOCATION"] = pair;
+			pair = Width.ToString() + "," + Height.ToString();
+			iniSub["GENERAL", "MYSIZE"] = pair;
 			iniSub["GENERAL", "SELECTEDMULTIWINDOW"] = selectedMultiWindow.ToString();
 			iniSub["GENERAL", "RIBBONMODE"] = ribbonMode;
 			iniSub["GENERAL", "SEQUENCEMODE"] = sequenceMode;
@@ -1091,7 +1091,7 @@ namespace ElveLia {
 				int rawWidth = PicBoxBmpWidth[i];
 				int rawHeight = PicBoxBmpHeight[i];				
 				
-				float xr, pr ;
+				float boxAspect, imageAspect ;
 				int fitWidth, fitHeight;
 				// The +1 turns the stored amount above 1x into the actual factor.
 				float zoomMagnification = GlobalVar.MultiWindowList[selectedMultiWindow].ImageEffect[i].ZoomMagnification + 1.0f;
@@ -1121,20 +1121,20 @@ namespace ElveLia {
 					
 				} else {
 					
-					xr = (float)fullWidth / (float)fullHeight;
-					pr = (float)rawWidth / (float)rawHeight;
+					boxAspect = (float)fullWidth / (float)fullHeight;
+					imageAspect = (float)rawWidth / (float)rawHeight;
 					
-					// ORIGINAL mode letterboxes the image inside the box. For a 400x200 box (xr=2)
-					// showing 640x480 (pr=1.33), the width is 400/2*1.33 = 266.7, rounded up to
+					// ORIGINAL mode letterboxes the image inside the box. For a 400x200 box (boxAspect=2)
+					// showing 640x480 (imageAspect=1.33), the width is 400/2*1.33 = 266.7, rounded up to
 					// 267 by the +0.9, and it is centred with stX=66.
-					if (xr >= pr){
-						stX = (int)((fullWidth - fullWidth / xr * pr) / 2);
-						fitWidth = 	(int)(fullWidth / xr * pr + 0.9);
+					if (boxAspect >= imageAspect){
+						stX = (int)((fullWidth - fullWidth / boxAspect * imageAspect) / 2);
+						fitWidth = 	(int)(fullWidth / boxAspect * imageAspect + 0.9);
 						fitHeight =	fullHeight;
 					} else {
-						stY = (int)((fullHeight - fullHeight * xr / pr) / 2);
+						stY = (int)((fullHeight - fullHeight * boxAspect / imageAspect) / 2);
 						fitWidth = 	fullWidth;
-						fitHeight =	(int)(fullHeight * xr / pr + 0.9);
+						fitHeight =	(int)(fullHeight * boxAspect / imageAspect + 0.9);
 					}
 				}
 				
@@ -1720,17 +1720,17 @@ namespace ElveLia {
 				// Half the difference between outer and client width is used as a margin. The
 				// window is pulled back once it lies entirely beyond the desktop edges by that
 				// much.
-				int titleBarHeight = (Width - ClientSize.Width) / 2;
-				if (Left + Width < minX - titleBarHeight) {
+				int borderWidth = (Width - ClientSize.Width) / 2;
+				if (Left + Width < minX - borderWidth) {
 					Left = minX;
 				}
-				if (Top + Height < minY - titleBarHeight) {
+				if (Top + Height < minY - borderWidth) {
 					Top = minY;
 				}
-				if (maxWidth - titleBarHeight < Left) {
+				if (maxWidth - borderWidth < Left) {
 					Left = maxWidth - Width;
 				}
-				if (maxHeight - titleBarHeight < Top) {
+				if (maxHeight - borderWidth < Top) {
 					Top = maxHeight - Height;
 				}
 				// After a screen change, layout is redone again after a second, presumably so it
@@ -2342,9 +2342,9 @@ namespace ElveLia {
 		}
 
 		void menuChangeOpacity_Click(object sender, EventArgs e) {
-			FormOpacity fD = new FormOpacity(this);
-			fD.ShowDialog(this);
-			fD.Dispose();
+			FormOpacity formOpacity = new FormOpacity(this);
+			formOpacity.ShowDialog(this);
+			formOpacity.Dispose();
 		}
 		
 		void MenuSetting_Click(object sender, EventArgs e) {
@@ -2532,14 +2532,14 @@ namespace ElveLia {
 			int bitmapWidth = bmp.Width;
 			int bitmapHeight = bmp.Height;
 			int fAreaX = fillArea.X;
-			int fAreaW = fillArea.Width;
+			int fAreaRight = fillArea.Width;
 			int fAreaY = fillArea.Y;
-			int fAreaH = fillArea.Height;
+			int fAreaBottom = fillArea.Height;
 			for (int x = 0; x < bitmapWidth; x++) {
 				for (int y = 0; y < bitmapHeight; y++) {
 					// This is the same percent test per pixel, colouring the matched area in a
 					// bitmap used as the background.
-					if ((x * 100 / bitmapWidth) >= fAreaX && (x * 100 / bitmapWidth) <= fAreaW && (y * 100 / bitmapHeight) >= fAreaY && (y * 100 / bitmapHeight) <= fAreaH){
+					if ((x * 100 / bitmapWidth) >= fAreaX && (x * 100 / bitmapWidth) <= fAreaRight && (y * 100 / bitmapHeight) >= fAreaY && (y * 100 / bitmapHeight) <= fAreaBottom){
 						bmp.SetPixel(x, y, Color.DeepSkyBlue);
 					}
 				}
