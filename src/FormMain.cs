@@ -421,7 +421,7 @@ namespace ElveLia {
             int allWidth = this.panelCamMain.ClientSize.Width;
             int allHeight = this.panelCamMain.ClientSize.Height;
 
-            int ribbonButtonSize, ribbonOnePcs;
+            int ribbonButtonSize;
 			
 			int fullWidth = splitContainerMain.Panel2.ClientSize.Width;
 			int fullHeight = splitContainerMain.Panel2.ClientSize.Height;
@@ -521,8 +521,6 @@ namespace ElveLia {
 			this.panelRibbon.Size = new Size(stX, ribbonButtonSize);
 
 
-            ribbonOnePcs  = ribbonButtonSize;
-
 			ix = 0;
 			for (i=0 ; i<buttonsOnRibbon.Length ; i++) {
 				if (buttonsOnRibbon[i].Tag != null) {
@@ -538,18 +536,18 @@ namespace ElveLia {
 						}
 					}
 
-					buttonsOnRibbon[i].Size = new Size(ribbonOnePcs,ribbonOnePcs-2);
-					buttonsOnRibbon[i].Location = new Point(ix * ribbonOnePcs + 1, 1);
+					buttonsOnRibbon[i].Size = new Size(ribbonButtonSize,ribbonButtonSize-2);
+					buttonsOnRibbon[i].Location = new Point(ix * ribbonButtonSize + 1, 1);
                     // The last ribbon button is pinned to the right edge, not placed in sequence.
                     if (i == buttonsOnRibbon.Length - 1 ) {
-                    	buttonsOnRibbon[i].Location = new Point(stX - ribbonOnePcs-1, 1);
+                    	buttonsOnRibbon[i].Location = new Point(stX - ribbonButtonSize-1, 1);
 					}
 					ix++;
 				}
 			}
 
 			this.panelCamMain.Location = new Point(0, this.panelRibbon.Height);
-			panelCamMain.Width = (int)(panelRibbon.Width);
+			panelCamMain.Width = panelRibbon.Width;
 			panelCamMain.Height = fullHeight-panelRibbon.Height;
 			allWidth = panelCamMain.ClientSize.Width;
 			allHeight = panelCamMain.ClientSize.Height;
@@ -1084,7 +1082,7 @@ namespace ElveLia {
 			// The box index comes from the control name, so picture boxes must be named
 			// "PictureBox<n>" with n counting from 0. Title boxes follow the same rule with
 			// "TitlePicBox<n>". A name that breaks this pattern throws here.
-			int i = int.Parse(((PictureBox)sender).Name.ToString().Replace("PictureBox",""));
+			int i = int.Parse(((PictureBox)sender).Name.Replace("PictureBox",""));
 			int fullWidth = pictureBoxs[i].Width ;
 			int fullHeight = pictureBoxs[i].Height ;
 			if (pictureBoxs[i].Image != null && PicBoxBmpWidth[i] > 0) {
@@ -1230,7 +1228,7 @@ namespace ElveLia {
 		}
 		
 		void PictureBoxs_DoubleClick(object sender, EventArgs e) {
-			int i = int.Parse(((PictureBox)sender).Name.ToString().Replace("PictureBox",""));
+			int i = int.Parse(((PictureBox)sender).Name.Replace("PictureBox",""));
 		}
 
 
@@ -1282,7 +1280,7 @@ namespace ElveLia {
 		}
 		
 		void TitlePicBoxs_Click(object sender, EventArgs e) {
-			int i = int.Parse(((PictureBox)sender).Name.ToString().Replace("TitlePicBox",""));
+			int i = int.Parse(((PictureBox)sender).Name.Replace("TitlePicBox",""));
 			if (i != selectedPictureBox) {
 				SelectPictureBox(i);
 			}
@@ -1291,20 +1289,19 @@ namespace ElveLia {
 		
 		void TitlePicBoxs_DoubleClick(object sender, EventArgs e) {
 			//ここにダブルクリック時の処理を記述
-			int i = int.Parse(((PictureBox)sender).Name.ToString().Replace("TitlePicBox",""));
+			int i = int.Parse(((PictureBox)sender).Name.Replace("TitlePicBox",""));
 			ChangeToTempOnePictureBox(i);
 		}
 		void TitlePicBoxs_MouseDown(object sender, MouseEventArgs e){
 		}			
 		void TitlePicBoxs_Paint(object sender, PaintEventArgs e) {
-			int i = int.Parse(((PictureBox)sender).Name.ToString().Replace("TitlePicBox",""));
+			int i = int.Parse(((PictureBox)sender).Name.Replace("TitlePicBox",""));
 			// The title text is drawn with its pixel height equal to the strip height.
-			float height = (float)(titlePicBoxs[i].Height * 1.0);
+			float height = titlePicBoxs[i].Height;
 			
-			string buf = titleText[i];
 			System.Drawing.Brush myBrush = new SolidBrush(Color.Black);
 			Font myFont = new Font("MS UI Gothic", height, GraphicsUnit.Pixel);
-			e.Graphics.DrawString(buf, myFont, myBrush, 0, 0);
+			e.Graphics.DrawString(titleText[i], myFont, myBrush, 0, 0);
 			myFont.Dispose();
 			myBrush.Dispose();
 			
@@ -1770,7 +1767,7 @@ namespace ElveLia {
         	}
 			// When leaving maximized, layout waits 100 ms, presumably so it uses the restored
 			// size.
-			if (prevWindowState.ToString() == "Maximized") {
+			if (prevWindowState == "Maximized") {
 				if (WindowState.ToString() == "Normal") {
 					prevWindowState = WindowState.ToString();
 					await Task.Run(() => {
@@ -1912,7 +1909,7 @@ namespace ElveLia {
 		
 		void PictureBoxs_MouseDown(object sender, MouseEventArgs e) {
 			
-			int i = int.Parse(((PictureBox)sender).Name.ToString().Replace("PictureBox",""));
+			int i = int.Parse(((PictureBox)sender).Name.Replace("PictureBox",""));
 			mouseDraggingMode = "";
 			
 			if (i == selectedPictureBox) {
@@ -1951,7 +1948,7 @@ namespace ElveLia {
 				return;
 			}
 			
-			int i = int.Parse(((PictureBox)sender).Name.ToString().Replace("PictureBox",""));
+			int i = int.Parse(((PictureBox)sender).Name.Replace("PictureBox",""));
 			if (i == selectedPictureBox) {
 				
 				if (mouseDraggingMode == "DZoomRectangle") {
@@ -2030,7 +2027,7 @@ namespace ElveLia {
 		
 		void PictureBoxs_MouseUp(object sender, MouseEventArgs e) {
 			
-			int i = int.Parse(((PictureBox)sender).Name.ToString().Replace("PictureBox",""));
+			int i = int.Parse(((PictureBox)sender).Name.Replace("PictureBox",""));
 			
 			
 			MouseUpP.X = e.X;
@@ -2698,7 +2695,7 @@ namespace ElveLia {
 		
 		void ButtonsOnRibbon_Click(object sender, EventArgs e) {
 
-			string tempS = ((Button)sender).Name.ToString().Replace("ButtonOnRibbon","");
+			string tempS = ((Button)sender).Name.Replace("ButtonOnRibbon","");
 			int definedIndex = int.Parse(tempS);
 			tempS = ((Button)sender).Tag.ToString();
 			
@@ -2750,7 +2747,7 @@ namespace ElveLia {
 		
 		void ButtonsOnRibbon_MouseHover(object sender, EventArgs e) {
 			
-			string tempS = ((Button)sender).Name.ToString().Replace("ButtonOnRibbon","");
+			string tempS = ((Button)sender).Name.Replace("ButtonOnRibbon","");
 			int definedIndex = int.Parse(tempS);
 			tempS = ((Button)sender).Tag.ToString();
 			
