@@ -345,7 +345,6 @@ namespace ElveLia {
 			iniSub["GENERAL", "CAMASPECTRATIOMODE"] = camAspectRatioMode;
 			// This writes "TRUE" or "FALSE", which is exactly what the loader checks for.
 			iniSub["GENERAL", "TOPMOST"] =  TopMost.ToString().ToUpper();
-			iniSub["GENERAL", "CAMASPECTRATIOMODE"] = camAspectRatioMode;
 			iniSub["GENERAL", "DISPPTZCONTROL"] =  (!(splitContainerMain.Panel1Collapsed)).ToString().ToUpper();
 			iniSub["GENERAL", "SPLITTERPOSITION"] = (splitterPosition * 100.0f).ToString();
 			iniSub["GENERAL", "OPACITY"] = (Opacity * 100.0).ToString();
@@ -1077,8 +1076,6 @@ namespace ElveLia {
 		
 		void PictureBoxs_Paint(object sender, PaintEventArgs e) {
 			//ペイントイベントは別スレッドから呼び出しても安全
-		    Stopwatch sw = new Stopwatch();
-            sw.Start();
 			// The box index comes from the control name, so picture boxes must be named
 			// "PictureBox<n>" with n counting from 0. Title boxes follow the same rule with
 			// "TitlePicBox<n>". A name that breaks this pattern throws here.
@@ -1220,7 +1217,6 @@ namespace ElveLia {
 					f.Dispose();
 				}
 			}
-            sw.Stop();
 			
 		}
 		
@@ -1391,7 +1387,6 @@ namespace ElveLia {
 				int ix = 0;
 				int iy = 0;
 				int scrl = 0;
-				fontSize = wdX * 0.07f;
 				// AutoScroll is off while buttons are placed, so their coordinates are not shifted
 				// by the current scroll offset.
 				panelMultiWindowList2.AutoScroll = false;
