@@ -871,22 +871,22 @@ namespace ElveLia
                 }
                 else
                 {
-                    float picBox = (float)picBoxWidth / (float)picBoxHeight;
-                    float bmp = (float)picBoxBmpWidth / (float)picBoxBmpHeight;
+                    float picBoxAspect = (float)picBoxWidth / picBoxHeight;
+                    float bmpAspect = (float)picBoxBmpWidth / picBoxBmpHeight;
                     // Letterbox fit. If the tile is wider than the image, the image is centred
                     // side to side at full height; if not, it is centred top to bottom. Adding 0.9
                     // before truncation rounds the size up in almost every case.
-                    if (picBox >= bmp)
+                    if (picBoxAspect >= bmpAspect)
                     {
-                        pLeft = (int)((picBoxWidth - picBoxWidth / picBox * bmp) / 2);
-                        pWidth = (int)(picBoxWidth / picBox * bmp + 0.9);
+                        pLeft = (int)((picBoxWidth - picBoxWidth / picBoxAspect * bmpAspect) / 2);
+                        pWidth = (int)(picBoxWidth / picBoxAspect * bmpAspect + 0.9);
                         pHeight = picBoxHeight;
                     }
                     else
                     {
-                        pTop = (int)((picBoxHeight - picBoxHeight * picBox / bmp) / 2);
+                        pTop = (int)((picBoxHeight - picBoxHeight * picBoxAspect / bmpAspect) / 2);
                         pWidth = picBoxWidth;
-                        pHeight = (int)(picBoxHeight * picBox / bmp + 0.9);
+                        pHeight = (int)(picBoxHeight * picBoxAspect / bmpAspect + 0.9);
                     }
                 }
 
@@ -944,12 +944,12 @@ namespace ElveLia
                     Graphics g2 = Graphics.FromImage(g2Bmp);
 
                     TimeSpan ts = DateTime.Now - lastThumbTime[pIndex];
-                    float th = 0.2f;
+                    float thumbScale = 0.2f;
 
-                    int w2 = (int)(pWidth * th);
-                    int h2 = (int)(pHeight * th);
-                    int x2 = (int)(picBoxWidth - pWidth * th);
-                    int y2 = (int)(picBoxHeight - pHeight * th);
+                    int w2 = (int)(pWidth * thumbScale);
+                    int h2 = (int)(pHeight * thumbScale);
+                    int x2 = (int)(picBoxWidth - pWidth * thumbScale);
+                    int y2 = (int)(picBoxHeight - pHeight * thumbScale);
 
 
                     // The corner thumbnail is redrawn at most every 200 ms. Between redraws the
@@ -1012,14 +1012,14 @@ namespace ElveLia
                     }
                     // The font size is 1.8% of width plus height, up to 35 px. For example, a
                     // 640x480 tile gives 20 px.
-                    int fonts = (int)((picBoxWidth + picBoxHeight) * 0.018);
-                    if (fonts > 35)
-                    { fonts = 35; }
-                    Font drawFont = new Font("MS Gothic", fonts, GraphicsUnit.Pixel);
+                    int fontSize = (int)((picBoxWidth + picBoxHeight) * 0.018);
+                    if (fontSize > 35)
+                    { fontSize = 35; }
+                    Font drawFont = new Font("MS Gothic", fontSize, GraphicsUnit.Pixel);
                     g.DrawString(strMsg,
                         drawFont,
                         Brushes.PaleGreen,
-                        2, fonts);
+                        2, fontSize);
 
                     // A delay of 30% or more adds a red warning, placed about four text lines
                     // above the bottom edge.
@@ -1027,14 +1027,14 @@ namespace ElveLia
                     {
                         SolidBrush sb = new SolidBrush(Color.Red);
                         drawFont.Dispose();
-                        drawFont = new Font("MS UI Gothic", fonts, GraphicsUnit.Pixel);
+                        drawFont = new Font("MS UI Gothic", fontSize, GraphicsUnit.Pixel);
                         strMsg = "描画遅延率：" + string.Format(FM.cDrawDelayRate[pIndex].ToString()) + "%\r\n";
                         strMsg += "高負荷により描画遅延が発生しています。画像サイズ・フレームレート\r\n";
                         strMsg += "の設定を小さくすることをお勧めします。";
                         g.DrawString(strMsg,
                             drawFont,
                             sb,
-                            2, picBoxHeight - fonts * 4 - 3);
+                            2, picBoxHeight - fontSize * 4 - 3);
                         sb.Dispose();
                     }
 
