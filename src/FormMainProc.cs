@@ -180,7 +180,7 @@ namespace ElveLia
                         {
                             foreach (string imageEffect in spa)
                             {
-                                int PicBoxNum = -1;
+                                int picBoxIndex = -1;
 
                                 string[] effectItems = imageEffect.Split('&');
                                 if (effectItems.Length != 0)
@@ -195,7 +195,7 @@ namespace ElveLia
 
                                             if (effectType == "PIC" && int.TryParse(effectValue, out int n))
                                             {
-                                                PicBoxNum = n;
+                                                picBoxIndex = n;
                                             }
                                             // An empty value counts as 0, so "BR=" resets
                                             // brightness.
@@ -203,34 +203,34 @@ namespace ElveLia
                                             {
                                                 effectValue = "0";
                                             }
-                                            if (PicBoxNum >= 0)
+                                            if (picBoxIndex >= 0)
                                             {
                                                 if (effectType == "BR")
                                                 {
                                                     if (Int32.TryParse(effectValue, out n))
                                                     {
-                                                        GlobalVar.MultiWindowList[i].ImageEffect[PicBoxNum].Brightness = n;
+                                                        GlobalVar.MultiWindowList[i].ImageEffect[picBoxIndex].Brightness = n;
                                                     }
                                                 }
                                                 else if (effectType == "CT")
                                                 {
                                                     if (Int32.TryParse(effectValue, out n))
                                                     {
-                                                        GlobalVar.MultiWindowList[i].ImageEffect[PicBoxNum].Contrast = n;
+                                                        GlobalVar.MultiWindowList[i].ImageEffect[picBoxIndex].Contrast = n;
                                                     }
                                                 }
                                                 else if (effectType == "ZM")
                                                 {
                                                     if (Single.TryParse(effectValue, out float mag))
                                                     {
-                                                        GlobalVar.MultiWindowList[i].ImageEffect[PicBoxNum].ZoomMagnification = mag;
+                                                        GlobalVar.MultiWindowList[i].ImageEffect[picBoxIndex].ZoomMagnification = mag;
                                                     }
                                                 }
                                                 else if (effectType == "ZX")
                                                 {
                                                     if (Single.TryParse(effectValue, out float baseX))
                                                     {
-                                                        GlobalVar.MultiWindowList[i].ImageEffect[PicBoxNum].ZoomBaseX = baseX;
+                                                        GlobalVar.MultiWindowList[i].ImageEffect[picBoxIndex].ZoomBaseX = baseX;
                                                     }
                                                     if (i == 8)
                                                     {
@@ -241,7 +241,7 @@ namespace ElveLia
                                                 {
                                                     if (Single.TryParse(effectValue, out float baseY))
                                                     {
-                                                        GlobalVar.MultiWindowList[i].ImageEffect[PicBoxNum].ZoomBaseY = baseY;
+                                                        GlobalVar.MultiWindowList[i].ImageEffect[picBoxIndex].ZoomBaseY = baseY;
                                                     }
                                                 }
                                             }
@@ -335,65 +335,65 @@ namespace ElveLia
                 {
                     for (int j = 0; j < sa.Length; j++)
                     {
-                        string x2;
-                        string[] s2 = sa[j].Split('=');
-                        if (s2.Length > 1)
+                        string key;
+                        string[] pair = sa[j].Split('=');
+                        if (pair.Length > 1)
                         {
-                            x2 = s2[0];
-                            s = s2[1];
-                            if (x2 == "CAMTYPE")
+                            key = pair[0];
+                            s = pair[1];
+                            if (key == "CAMTYPE")
                             {
                                 GlobalVar.CamList[i].CamType = s;
                             }
-                            if (x2 == "URL")
+                            if (key == "URL")
                             {
                                 GlobalVar.CamList[i].URL = s;
                             }
-                            if (x2 == "PORT")
+                            if (key == "PORT")
                             {
                                 GlobalVar.CamList[i].Port = s;
                             }
-                            if (x2 == "RES")
+                            if (key == "RES")
                             {
                                 GlobalVar.CamList[i].Res = s;
                             }
-                            if (x2 == "RES2")
+                            if (key == "RES2")
                             {
                                 GlobalVar.CamList[i].Res2 = s;
                             }
-                            if (x2 == "FPS")
+                            if (key == "FPS")
                             {
                                 GlobalVar.CamList[i].Fps = s;
                             }
-                            if (x2 == "FPS2")
+                            if (key == "FPS2")
                             {
                                 GlobalVar.CamList[i].Fps2 = s;
                             }
-                            if (x2 == "STREAM")
+                            if (key == "STREAM")
                             {
                                 GlobalVar.CamList[i].Stream = s;
                             }
-                            if (x2 == "STREAM2")
+                            if (key == "STREAM2")
                             {
                                 GlobalVar.CamList[i].Stream2 = s;
                             }
-                            if (x2 == "CODEC")
+                            if (key == "CODEC")
                             {
                                 GlobalVar.CamList[i].Codec = s;
                             }
-                            if (x2 == "CODEC2")
+                            if (key == "CODEC2")
                             {
                                 GlobalVar.CamList[i].Codec2 = s;
                             }
-                            if (x2 == "RTSP")
+                            if (key == "RTSP")
                             {
                                 GlobalVar.CamList[i].Rtsp = s;
                             }
-                            if (x2 == "PORTRTSP")
+                            if (key == "PORTRTSP")
                             {
                                 GlobalVar.CamList[i].PortRtsp = s;
                             }
-                            if (x2 == "USER")
+                            if (key == "USER")
                             {
                                 GlobalVar.CamList[i].User = s;
                             }
@@ -523,11 +523,11 @@ namespace ElveLia
             Console.WriteLine(Command + " cgi=" + strCGI);
 
             string strMethod = "";
-            string[] strGetCGI = strCGI.Split(',');
-            if (strGetCGI.Length >= 2)
+            string[] cgiParts = strCGI.Split(',');
+            if (cgiParts.Length >= 2)
             {
                 strMethod = "POST";
-                strCGI = strGetCGI[0];
+                strCGI = cgiParts[0];
             }
             else
             {
@@ -559,7 +559,7 @@ namespace ElveLia
                     }
                     else
                     {
-                        string postData = strGetCGI[1];
+                        string postData = cgiParts[1];
                         byte[] bytes = Encoding.UTF8.GetBytes(postData);
                         wc.UploadDataAsync(cgiSourceUri, bytes);
                     }
@@ -1163,9 +1163,9 @@ namespace ElveLia
                             }
 
                             // 受信中にカメラリストの表示変更が反映されていて、2倍気統合はそっちを使うようになってる場合は再起動
-                            String LocalCgiSize = "Large";
-                            if (FM.pictureBoxs[PicBoxNum - 1].Width <= 640 && FM.pictureBoxs[PicBoxNum - 1].Height <= 480) { LocalCgiSize = "Small"; }
-                            if (LocalCgiSize != lastCgiSize[PicBoxNum - 1] && GlobalVar.CamList[CamID].CGI2.Length > 0)
+                            string currentCgiSize = "Large";
+                            if (FM.pictureBoxs[PicBoxNum - 1].Width <= 640 && FM.pictureBoxs[PicBoxNum - 1].Height <= 480) { currentCgiSize = "Small"; }
+                            if (currentCgiSize != lastCgiSize[PicBoxNum - 1] && GlobalVar.CamList[CamID].CGI2.Length > 0)
                             {
                                 stopFlag = true;
                                 reStartFlag = true;
@@ -1553,9 +1553,9 @@ namespace ElveLia
                             }
 
                             // 受信中にカメラリストの表示変更が反映されていて、2倍気統合はそっちを使うようになってる場合は再起動
-                            String LocalCgiSize = "Large";
-                            if (FM.pictureBoxs[PicBoxNum - 1].Width <= 640 && FM.pictureBoxs[PicBoxNum - 1].Height <= 480) { LocalCgiSize = "Small"; }
-                            if (LocalCgiSize != lastCgiSize[PicBoxNum - 1] && GlobalVar.CamList[CamID].CGI2.Length > 0)
+                            string currentCgiSize = "Large";
+                            if (FM.pictureBoxs[PicBoxNum - 1].Width <= 640 && FM.pictureBoxs[PicBoxNum - 1].Height <= 480) { currentCgiSize = "Small"; }
+                            if (currentCgiSize != lastCgiSize[PicBoxNum - 1] && GlobalVar.CamList[CamID].CGI2.Length > 0)
                             {
                                 stopFlag = true;
                                 reStartFlag = true;
