@@ -1375,7 +1375,7 @@ namespace ElveLia
                     bool infoGetFlag;
                     bool stopFlag;
 
-                    var convert = new Angel.VideoConverter.FFMpegConverter();
+                    var converter = new FFMpegConverter();
                     var outputWidth = 640;
                     var outputHeight = 480;
 
@@ -1387,7 +1387,7 @@ namespace ElveLia
                             CustomOutputArgs = " -pix_fmt bgr24 ",
                             VideoFrameRate = Int32.Parse(cgiFps)
                         };
-                        ConvertLiveMediaTask task = convert.ConvertLiveMedia(cgi, null, rawBmpOutputStream, "rawvideo", settings);
+                        ConvertLiveMediaTask task = converter.ConvertLiveMedia(cgi, null, rawBmpOutputStream, "rawvideo", settings);
 
                         // The log handler is attached only after the task starts. Log lines sent
                         // before that point are not seen by the handler.
@@ -1399,7 +1399,7 @@ namespace ElveLia
 
                         // This handler runs on the converter's log callback, not on this thread.
                         // It sets stopFlag and msg, and the polling loop below reads them.
-                        convert.LogReceived += (object sender, FFMpegLogEventArgs args) =>
+                        converter.LogReceived += (object sender, FFMpegLogEventArgs args) =>
                         {
                             var c = args.Data;
 
@@ -1491,15 +1491,15 @@ namespace ElveLia
                                             }
 
                                             // ffmpegのログには連続ではないjpg番号が出てくるので、引いた値が0より小さかったら無視する
-                                            int same;
+                                            int newFrames;
                                             // The log gives running totals, so only the increase
                                             // since the last line is added to the counter. For
                                             // example, going from frame 100 with drop 2 to frame
                                             // 130 with drop 3 adds 31.
-                                            same = (int)(frame - frameCount + (drop - frameDropCount));
-                                            if (same < 0) { same = 0; }
+                                            newFrames = (int)(frame - frameCount + (drop - frameDropCount));
+                                            if (newFrames < 0) { newFrames = 0; }
 
-                                            lock (FM.cFrameCount) { FM.cFrameCount[PicBoxNum - 1] += same; }
+                                            lock (FM.cFrameCount) { FM.cFrameCount[PicBoxNum - 1] += newFrames; }
                                             frameCount = frame;
                                             frameDropCount = drop;
                                         }
@@ -1570,7 +1570,7 @@ namespace ElveLia
                         // Aborting the task and leaving the using block both have to happen before
                         // the next pass of the restart loop, which opens a new stream.
                         task.Abort();
-                        convert = null;
+                        converter = null;
                     }
                 }
                 catch (Exception ex)
@@ -1654,7 +1654,7 @@ namespace ElveLia
         /// </summary>
         internal void CaliculateFpsAsync()
         {
-            double serial;  //更新間隔の秒数
+            double elapsedSeconds;  //更新間隔の秒数
             DateTime preTime = DateTime.Now;
 
             while (!FM.ApplicationAbortFlag)
@@ -1664,7 +1664,7 @@ namespace ElveLia
                 preTime = DateTime.Now;
                 // The real elapsed seconds are used instead of a fixed 4, because a sleep can last
                 // longer than asked.
-                serial = ts.TotalMilliseconds / 1000;
+                elapsedSeconds = ts.TotalMilliseconds / 1000;
 
                 // Mbps計算
                 float total = 0.0f;
@@ -1672,7 +1672,7 @@ namespace ElveLia
                 {
                     if (FM.pictureBoxs[i].Visible)
                     {
-                        total += (float)((FM.cRecvBytes[i] * 8 / serial / 1024 / 1024));
+                        total += (float)((FM.cRecvBytes[i] * 8 / elapsedSeconds / 1024 / 1024));
                     }
                 }
                 // If no bytes were received, a large total keeps the share division from dividing
@@ -1683,10 +1683,10 @@ namespace ElveLia
                     if (FM.pictureBoxs[i].Visible)
                     {
                         // DrawImageAsyncのサブスレッドでロックかかるので、カウントアップ処理第2階層でロックしています
-                        lock (FM.cFrameRate) { FM.cFrameRate[i] = (int)Math.Round((FM.cFrameCount[i] / serial)); }
-                        lock (FM.cBitRate) { FM.cBitRate[i] = (float)Math.Round(((FM.cRecvBytes[i] * 8d / serial / 1024 / 1024)), 1); }
-                        lock (FM.cFrameRate2) { FM.cFrameRate2[i] = (int)Math.Round((FM.cFrameCount2[i] / serial)); }
-                        lock (FM.cBitRatePercent) { FM.cBitRatePercent[i] = (float)Math.Round((FM.cRecvBytes[i] * 8 / serial / 1024 / 1024 / total * 100), 0); }
+                        lock (FM.cFrameRate) { FM.cFrameRate[i] = (int)Math.Round((FM.cFrameCount[i] / elapsedSeconds)); }
+                        lock (FM.cBitRate) { FM.cBitRate[i] = (float)Math.Round(((FM.cRecvBytes[i] * 8d / elapsedSeconds / 1024 / 1024)), 1); }
+                        lock (FM.cFrameRate2) { FM.cFrameRate2[i] = (int)Math.Round((FM.cFrameCount2[i] / elapsedSeconds)); }
+                        lock (FM.cBitRatePercent) { FM.cBitRatePercent[i] = (float)Math.Round((FM.cRecvBytes[i] * 8 / elapsedSeconds / 1024 / 1024 / total * 100), 0); }
                         lock (FM.cFrameCount) { FM.cFrameCount[i] = 0; }
                         lock (FM.cRecvBytes) { FM.cRecvBytes[i] = 0; }
                         lock (FM.cFrameCount2) { FM.cFrameCount2[i] = 0; }
