@@ -1603,34 +1603,33 @@ namespace ElveLia
             double contrast = Math.Pow((100.0 + contrastLevel) / 100.0, 2);
 
             double contrast2 = contrast * 1024;
-            int brightness = brightLevel;
 
-            int red = 0, green = 0, blue = 0;
+            int blue = 0, green = 0, red = 0;
 
-            int iBias = brightness + 128;
+            int iBias = brightLevel + 128;
 
             // Steps three bytes at a time across the whole buffer, row padding included. The last
             // group is skipped when fewer than three bytes are left.
-            for (int k = 0; k + 3 - 1 < pixelBuffer.Length; k += 3)
+            for (int k = 0; k + 2 < pixelBuffer.Length; k += 3)
             {
-                red = (((((pixelBuffer[k] - 128) * (int)contrast2) >> 10) + iBias));
+                blue = (((((pixelBuffer[k] - 128) * (int)contrast2) >> 10) + iBias));
                 green = (((((pixelBuffer[k + 1] - 128) * (int)contrast2) >> 10) + iBias));
-                blue = (((((pixelBuffer[k + 2] - 128) * (int)contrast2) >> 10) + iBias));
-                if (red > 255)
-                    red = 255;
-                else if (red < 0)
-                    red = 0;
-                if (green > 255)
-                    green = 255;
-                else if (green < 0)
-                    green = 0;
+                red = (((((pixelBuffer[k + 2] - 128) * (int)contrast2) >> 10) + iBias));
                 if (blue > 255)
                     blue = 255;
                 else if (blue < 0)
                     blue = 0;
-                pixelBuffer[k] = (byte)red;
+                if (green > 255)
+                    green = 255;
+                else if (green < 0)
+                    green = 0;
+                if (red > 255)
+                    red = 255;
+                else if (red < 0)
+                    red = 0;
+                pixelBuffer[k] = (byte)blue;
                 pixelBuffer[k + 1] = (byte)green;
-                pixelBuffer[k + 2] = (byte)blue;
+                pixelBuffer[k + 2] = (byte)red;
 
 
             }
