@@ -1,9 +1,7 @@
 namespace ElveLia
 {
-    using ElveLia;
     using Angel.VideoConverter;
     using System;
-    using System.Diagnostics;
     using System.Drawing;
     using System.Drawing.Drawing2D;
     using System.Drawing.Imaging;
@@ -446,7 +444,7 @@ namespace ElveLia
 
             for (int i = 0; i < GlobalVar.CamTypeList.Length; i++)
             {
-                if ((string)GlobalVar.CamTypeList[i].GetType().GetField("CamType").GetValue(GlobalVar.CamTypeList[i]) == camType)
+                if (GlobalVar.CamTypeList[i].CamType == camType)
                 {
                     FieldInfo fi = GlobalVar.CamTypeList[i].GetType().GetField(command);
                     if (fi != null)
@@ -600,26 +598,25 @@ namespace ElveLia
             wc.DownloadDataCompleted += new DownloadDataCompletedEventHandler(SendCgiCompleteDownload);
 
             CredentialCache cr = new CredentialCache();
-            string cgiSource = strCGI;
 
             try
             {
                 if (User.Length > 0 && Pass.Length > 0)
                 {
-                    cr.Add(new Uri(cgiSource), "Digest", new NetworkCredential(User, Pass));
-                    cr.Add(new Uri(cgiSource), "Basic", new NetworkCredential(User, Pass));
+                    cr.Add(new Uri(strCGI), "Digest", new NetworkCredential(User, Pass));
+                    cr.Add(new Uri(strCGI), "Basic", new NetworkCredential(User, Pass));
                     wc.Credentials = cr;
                 }
                 else if (CamID > 0)
                 {
-                    cr.Add(new Uri(cgiSource), "Digest", new NetworkCredential(GlobalVar.CamList[CamID].User, GlobalVar.CamList[CamID].Pass));
-                    cr.Add(new Uri(cgiSource), "Basic", new NetworkCredential(GlobalVar.CamList[CamID].User, GlobalVar.CamList[CamID].Pass));
+                    cr.Add(new Uri(strCGI), "Digest", new NetworkCredential(GlobalVar.CamList[CamID].User, GlobalVar.CamList[CamID].Pass));
+                    cr.Add(new Uri(strCGI), "Basic", new NetworkCredential(GlobalVar.CamList[CamID].User, GlobalVar.CamList[CamID].Pass));
                     wc.Credentials = cr;
                 }
                 wc.Timeout = 3000;
                 try
                 {
-                    Uri cgiSourceUri = new Uri(cgiSource);
+                    Uri cgiSourceUri = new Uri(strCGI);
                     wc.DownloadDataAsync(cgiSourceUri);
                 }
                 catch (Exception ex)
@@ -816,10 +813,6 @@ namespace ElveLia
             {
                 return;
             }
-
-            // 実行時間計測
-            Stopwatch sw = new Stopwatch();
-            sw.Start();
 
             int br = GlobalVar.MultiWindowList[FM.selectedMultiWindow].ImageEffect[pIndex].Brightness;
             int ct = GlobalVar.MultiWindowList[FM.selectedMultiWindow].ImageEffect[pIndex].Contrast;
@@ -1028,7 +1021,7 @@ namespace ElveLia
                         SolidBrush sb = new SolidBrush(Color.Red);
                         drawFont.Dispose();
                         drawFont = new Font("MS UI Gothic", fontSize, GraphicsUnit.Pixel);
-                        strMsg = "描画遅延率：" + string.Format(FM.cDrawDelayRate[pIndex].ToString()) + "%\r\n";
+                        strMsg = "描画遅延率：" + FM.cDrawDelayRate[pIndex].ToString() + "%\r\n";
                         strMsg += "高負荷により描画遅延が発生しています。画像サイズ・フレームレート\r\n";
                         strMsg += "の設定を小さくすることをお勧めします。";
                         g.DrawString(strMsg,
@@ -1057,8 +1050,6 @@ namespace ElveLia
 
             FM.pictureBoxs[pIndex].Invalidate();
 
-            sw.Stop();
-
             Interlocked.Exchange(ref countEffectRunning[pIndex], 0);
         }
 
@@ -1069,9 +1060,7 @@ namespace ElveLia
         /// </summary>
         private string DrawMJpegMainAsync(int PicBoxNum, int CamID, long ID)
         {
-            long LocalID = ID;
-
-            System.Console.WriteLine("スレッド開始 PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + LocalID);
+            System.Console.WriteLine("スレッド開始 PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + ID);
 
             // CGI文字列組み立て
             string cgi;
@@ -1144,22 +1133,22 @@ namespace ElveLia
                             if (readedBytes == 0)
                             {
                                 stopFlag = true;
-                                msg = "接続エラー（ストリーム終了）PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + LocalID;
+                                msg = "接続エラー（ストリーム終了）PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + ID;
                             }
 
                             // 終了フラグチェック
                             // 他のスレッドから起動されていたら終了
-                            if (latestThreadId[PicBoxNum - 1] - LocalID > 0)
+                            if (latestThreadId[PicBoxNum - 1] - ID > 0)
                             {
                                 stopFlag = true;
-                                msg = "正常終了（重複スレッド）PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + LocalID;
+                                msg = "正常終了（重複スレッド）PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + ID;
                             }
 
                             // アプリケーション終了フラグ
                             if (FM.ApplicationAbortFlag)
                             {
                                 stopFlag = true;
-                                msg = "正常終了（Application Abort）PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + LocalID;
+                                msg = "正常終了（Application Abort）PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + ID;
                             }
 
                             // 受信中にカメラリストの表示変更が反映されていて、2倍気統合はそっちを使うようになってる場合は再起動
@@ -1215,10 +1204,10 @@ namespace ElveLia
                                             byte[] img = new byte[localBufIndex];
                                             Buffer.BlockCopy(localBuffer, 0, img, 0, localBufIndex);
 
-                                            if (latestThreadId[PicBoxNum - 1] - LocalID > 0)
+                                            if (latestThreadId[PicBoxNum - 1] - ID > 0)
                                             {
                                                 stopFlag = true;
-                                                msg = "正常終了（重複スレッド）PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + LocalID;
+                                                msg = "正常終了（重複スレッド）PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + ID;
                                             }
 
                                             try
@@ -1235,7 +1224,7 @@ namespace ElveLia
                                                 if (fps <= 10 && tsRate.TotalMilliseconds > 0 && rate > 0)
                                                 {
                                                     jpgDrop = false;
-                                                    rate = (double)1000 / tsRate.TotalMilliseconds;
+                                                    rate = 1000 / tsRate.TotalMilliseconds;
                                                     if (rate > fps * 1.6)
                                                     {
                                                         jpgDrop = true;
@@ -1320,9 +1309,7 @@ namespace ElveLia
         /// </summary>
         private string DrawRtspMainAsync(int PicBoxNum, int CamID, long ID)
         {
-            long LocalID = ID;
-
-            System.Console.WriteLine("Rtspスレッド開始 PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + LocalID);
+            System.Console.WriteLine("Rtspスレッド開始 PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + ID);
 
             FM.lastPicTime[PicBoxNum - 1] = DateTime.Now;
             string msg = "";
@@ -1525,9 +1512,9 @@ namespace ElveLia
                             Thread.Sleep(10);
                             // 終了フラグチェック
                             // 他のスレッドから起動されていたら終了
-                            if (latestThreadId[PicBoxNum - 1] - LocalID > 0)
+                            if (latestThreadId[PicBoxNum - 1] - ID > 0)
                             {
-                                msg = "正常終了（重複スレッド）PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + LocalID;
+                                msg = "正常終了（重複スレッド）PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + ID;
                                 stopFlag = true;
                                 break; // GET終了
                             }
@@ -1535,7 +1522,7 @@ namespace ElveLia
                             // アプリケーション終了フラグ
                             if (FM.ApplicationAbortFlag)
                             {
-                                msg = "正常終了（Application Abort）PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + LocalID;
+                                msg = "正常終了（Application Abort）PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + ID;
                                 stopFlag = true;
                                 break; // GET終了
                             }
@@ -1547,7 +1534,7 @@ namespace ElveLia
                             // as a connection timeout.
                             if (ts.TotalSeconds > 10)
                             {
-                                msg = "接続エラー（タイムアウト）" + "PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + LocalID;
+                                msg = "接続エラー（タイムアウト）" + "PicBoxNum=" + PicBoxNum + " CamID=" + CamID + " ID=" + ID;
                                 stopFlag = true;
                                 break; // GET終了
                             }
