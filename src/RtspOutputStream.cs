@@ -10,7 +10,6 @@ namespace ElveLia
 	public class RtspOutputStream : Stream
 	{
 		private long _length;
-		private long _frameCount;
 		private byte[] bitmapBuf;
 		private byte[] alignedBitmapBuf;
 		private int bitmapBufPos;
@@ -26,11 +25,11 @@ namespace ElveLia
 		private int targetFps;
 		private DateTime lastPicTimeForReduce;
 
-		public RtspOutputStream() : base()
+		public RtspOutputStream()
 		{
 		}
 
-		public RtspOutputStream(int width, int height, PixelFormat pxFormat, FormMain f, int picBoxNum, int CamID) : base()
+		public RtspOutputStream(int width, int height, PixelFormat pxFormat, FormMain f, int picBoxNum, int CamID)
 		{
 			FM = f;
 			PicBoxNum = picBoxNum;
@@ -47,17 +46,11 @@ namespace ElveLia
 			this.pxFormat = pxFormat;
 			CalcStride(width, pxFormat);
 
-#pragma warning disable 0618
 			bitmapBuf = new byte[height * stride];
-#pragma warning restore 0618
 
 			if (stride != alignedStride)
 			{
-
-#pragma warning disable 0618
 				alignedBitmapBuf  = new byte[height * alignedStride];
-#pragma warning restore 0618
-
 			}
 		}
 
@@ -181,10 +174,10 @@ namespace ElveLia
 					{
 						bool skipPicFlg = false;
 
-						TimeSpan ts2 = DateTime.Now - lastPicTimeForReduce;
-						if (targetFps <= 10 && ts2.TotalMilliseconds > 0 && realFps > 0)
+						TimeSpan sinceLastPic = DateTime.Now - lastPicTimeForReduce;
+						if (targetFps <= 10 && sinceLastPic.TotalMilliseconds > 0 && realFps > 0)
 						{
-							realFps = 1000 / ts2.TotalMilliseconds;
+							realFps = 1000 / sinceLastPic.TotalMilliseconds;
 							if (realFps > targetFps * 1.6)
 							{
 								skipPicFlg = true;
@@ -221,7 +214,6 @@ namespace ElveLia
 						h.Free();
 					}
 
-					_frameCount++;
 					bitmapBufPos = 0;
 				}
 			}
