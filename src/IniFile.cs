@@ -6,9 +6,9 @@ namespace ElveLia
 	public class IniFile
 	{
 		[DllImport("kernel32.dll")]
-		private static extern int GetPrivateProfileString(string lpApplicationName, string lpKeyName, string lpDefault, StringBuilder lpReturnedstring, int nSize, string lpFileName);
+		private static extern int GetPrivateProfileString(string lpApplicationName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName);
 		[DllImport("kernel32.dll")]
-		private static extern int WritePrivateProfileString(string lpApplicationName, string lpKeyName, string lpstring, string lpFileName);
+		private static extern int WritePrivateProfileString(string lpApplicationName, string lpKeyName, string lpString, string lpFileName);
 		private string filePath;
 		public IniFile(string filePath)
 		{
@@ -19,9 +19,9 @@ namespace ElveLia
 		{
 			get
 			{
-				StringBuilder share = new StringBuilder(2048);
-				GetPrivateProfileString(section, key, string.Empty, share, share.Capacity, filePath);
-				return share.ToString();
+				StringBuilder buffer = new StringBuilder(2048);
+				GetPrivateProfileString(section, key, string.Empty, buffer, buffer.Capacity, filePath);
+				return buffer.ToString();
 			}
 			set
 			{
