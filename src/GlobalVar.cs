@@ -46,8 +46,7 @@ namespace ElveLia
 
 		public static string RemoveCtrlCharacter(string str)
 		{
-			str = new string(str.Where(c => !char.IsControl(c)).ToArray());
-			return str;
+			return new string(str.Where(c => !char.IsControl(c)).ToArray());
 		}
 		public static string RemoveCtrlAndSomeCharacters(string str)
 		{

@@ -7,9 +7,6 @@ using Microsoft.Win32;
 using System.Net;
 using System.Net.Configuration;
 using System.Reflection;
-using System.Net.NetworkInformation;
-using System.Runtime.InteropServices;
-using Angel.VideoConverter;
 
 namespace ElveLia
 {
@@ -147,7 +144,7 @@ namespace ElveLia
 						logFilePath = createLogFileName();
 						try
 						{
-							WriteLine(string.Format("{0}の作成に失敗しました。実行ディレクトリに出力します。詳細:{1}", new string[] { oldDir, e.Message }));
+							WriteLine(string.Format("{0}の作成に失敗しました。実行ディレクトリに出力します。詳細:{1}", oldDir, e.Message));
 						}
 						catch
 						{ }
@@ -176,7 +173,7 @@ namespace ElveLia
 				DateTime dt = DateTime.Now;
 				string date = dt.ToString("yyyy/MM/dd HH:mm:ss.fff");
 
-				return string.Format("{0},\t{1}", new string[] { date, str });
+				return string.Format("{0},\t{1}", date, str);
 			}
 
 			/// <summary>
@@ -188,7 +185,7 @@ namespace ElveLia
 				DateTime dt = DateTime.Now;
 				string date = dt.ToString("yyyyMMdd");
 
-				return string.Format("{0}{1}_{2}.txt", new string[] { logFileDirectory, logFilePrefix, date });
+				return string.Format("{0}{1}_{2}.txt", logFileDirectory, logFilePrefix, date);
 			}
 		}
 	}
