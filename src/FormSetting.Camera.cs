@@ -80,7 +80,7 @@ namespace ElveLia
             }
 
             //解像度入力蘭
-            string[] dd = new string[]{
+            string[] resolutions = new string[]{
                         "自動",
                         "1400x1050(4:3)",
                         "1280x960(4:3)",
@@ -105,8 +105,8 @@ namespace ElveLia
                         "640x640(1:1)",
                         "320x320(1:1)",
                     };
-            comboBoxRes.Items.AddRange(dd);
-            comboBoxRes2.Items.AddRange(dd);
+            comboBoxRes.Items.AddRange(resolutions);
+            comboBoxRes2.Items.AddRange(resolutions);
 
             DisplayForm();
             DisplayCamButton();
@@ -275,12 +275,12 @@ namespace ElveLia
                 // CamList is read at indexes 1..CamMax, so camera IDs are one-based here.
                 for (int i = 1; i <= GlobalVar.CamMax; i++)
                 {
-                    string i0 = "[" + i.ToString() + "] ";
-                    string i1 = GlobalVar.PaddingInBytes(GlobalVar.CamList[i].URL + ":" + GlobalVar.CamList[i].Port, 30);
-                    string i2 = GlobalVar.PaddingInBytes(GlobalVar.CamList[i].Title, 24);
-                    if (GlobalVar.CamList[i].URL == "") { i1 = ""; i2 = ""; }
+                    string idText = "[" + i.ToString() + "] ";
+                    string addressText = GlobalVar.PaddingInBytes(GlobalVar.CamList[i].URL + ":" + GlobalVar.CamList[i].Port, 30);
+                    string titleText = GlobalVar.PaddingInBytes(GlobalVar.CamList[i].Title, 24);
+                    if (GlobalVar.CamList[i].URL == "") { addressText = ""; titleText = ""; }
 
-                    listBoxCam.Items.Add(i0 + i1 + i2);
+                    listBoxCam.Items.Add(idText + addressText + titleText);
                 }
             }
 
@@ -310,10 +310,10 @@ namespace ElveLia
                 listBoxSeqMultiWindow.Items.Clear();
                 for (int i = 0; i < GlobalVar.MultiWindowMax; i++)
                 {
-                    string i0 = "<" + (i + 1).ToString("00") + "> ";
-                    string i1 = string.Format("{0,-5}", GlobalVar.MultiWindowList[i].MultiWindowType) + GlobalVar.PaddingInBytes(GlobalVar.MultiWindowList[i].Name, 24);
-                    if (GlobalVar.MultiWindowList[i].MultiWindowType == null || GlobalVar.MultiWindowList[i].MultiWindowType == "") { i1 = "（未登録）"; }
-                    listBoxSeqMultiWindow.Items.Add(i0 + i1);
+                    string mwKey = "<" + (i + 1).ToString("00") + "> ";
+                    string mwValue = string.Format("{0,-5}", GlobalVar.MultiWindowList[i].MultiWindowType) + GlobalVar.PaddingInBytes(GlobalVar.MultiWindowList[i].Name, 24);
+                    if (GlobalVar.MultiWindowList[i].MultiWindowType == null || GlobalVar.MultiWindowList[i].MultiWindowType == "") { mwValue = "（未登録）"; }
+                    listBoxSeqMultiWindow.Items.Add(mwKey + mwValue);
                 }
             }
 

@@ -543,10 +543,10 @@ namespace ElveLia
                         return;
                     }
                     //ドラッグの効果を指定して、ドラッグ開始
-                    string camID = (string)lst.Items[index];
+                    string itemText = (string)lst.Items[index];
                     // DoDragDrop blocks until the drop ends, so clearing the point afterwards
                     // stops a second drag during the same press.
-                    lst.DoDragDrop(camID, DragDropEffects.Copy);
+                    lst.DoDragDrop(itemText, DragDropEffects.Copy);
                     //マウスの押された位置を初期化する
                     mouseDownPoint = Point.Empty;
                 }
@@ -602,9 +602,9 @@ namespace ElveLia
                 //送信元のPictureBoxを取得
                 PictureBox pic = (PictureBox)sender;
                 //ドロップされたデータ(文字列)を取得
-                string camID = (string)e.Data.GetData(typeof(string));
+                string droppedText = (string)e.Data.GetData(typeof(string));
                 // List items start with "[id]"; text without a ']' is taken whole.
-                string cameraID = camID.Split(']')[0].Replace("[","");
+                string cameraID = droppedText.Split(']')[0].Replace("[","");
 
                 System.Console.WriteLine("CamID=" + cameraID + " targetID=" + dragTargtID);
 
