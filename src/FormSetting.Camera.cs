@@ -817,25 +817,25 @@ namespace ElveLia
 
 
             //カメラを取り換えた位置の確認
-            bool[] sameLoc = new bool[GlobalVar.PicBoxMax]; //すべてのメモリが存在していれば、最悪このサイズ
+            bool[] slotChanged = new bool[GlobalVar.PicBoxMax]; //すべてのメモリが存在していれば、最悪このサイズ
 
             // The old camera list is read before MultiWindowList[n] is overwritten below. This
             // order is what lets the comparison see the previous assignment.
-            string[] cl = GlobalVar.MultiWindowList[n].CameraList.Split(new char[] {'-'});
-            string[] cm = cameraList.Split(new char[] { '-' });
+            string[] oldIds = GlobalVar.MultiWindowList[n].CameraList.Split(new char[] {'-'});
+            string[] newIds = cameraList.Split(new char[] { '-' });
 
             // A slot counts as changed unless both the old and new lists have an entry at that
             // index and the two are equal. Slots beyond either list are therefore always treated
             // as changed.
             for (int i = 0; i < GlobalVar.PicBoxMax; i++)
             {
-                sameLoc[i] = true; //取り換えた可能性高、に設定
+                slotChanged[i] = true; //取り換えた可能性高、に設定
                 
-                if (i < cl.Length && i < cm.Length)
+                if (i < oldIds.Length && i < newIds.Length)
                 {
-                    if (cl[i] == cm[i])
+                    if (oldIds[i] == newIds[i])
                     {
-                        sameLoc[i] = false; //変えていないので同じ物のまま、に設定
+                        slotChanged[i] = false; //変えていないので同じ物のまま、に設定
                     }
                 }
             }
@@ -847,62 +847,62 @@ namespace ElveLia
 
 
             //補正データ
-            var ei = GlobalVar.MultiWindowList[n].ImageEffect;
+            var effects = GlobalVar.MultiWindowList[n].ImageEffect;
 
             //INIファイルへの設定値格納　--------------------------------------------------
-            string dw;//ディスプレイ情報
+            string displayInfo;//ディスプレイ情報
             
-            dw = "";
+            displayInfo = "";
             for (int i = 0; i < GlobalVar.PicBoxMax; i++)
             {
                 // A changed slot has its brightness, contrast and zoom reset, because those values
                 // were tuned for the camera that used to be there. Such a slot is also left out of
                 // the saved display string.
-                if (sameLoc[i])
+                if (slotChanged[i])
                 {
                     //いったん初期化
-                    ei[i].Brightness = 0;
-                    ei[i].Contrast = 0;
-                    ei[i].ZoomMagnification = 0;
-                    ei[i].ZoomBaseX = 0;
-                    ei[i].ZoomBaseY = 0;
+                    effects[i].Brightness = 0;
+                    effects[i].Contrast = 0;
+                    effects[i].ZoomMagnification = 0;
+                    effects[i].ZoomBaseX = 0;
+                    effects[i].ZoomBaseY = 0;
                 }
                 else
                 {
                     // Only unchanged slots with a nonzero brightness, contrast or zoom are
                     // written. Zoom base X/Y alone does not trigger a write.
-                    if ((ei[i].Brightness != 0) || (ei[i].Contrast != 0) || (ei[i].ZoomMagnification != 0))
+                    if ((effects[i].Brightness != 0) || (effects[i].Contrast != 0) || (effects[i].ZoomMagnification != 0))
                     {
-                        dw += "PIC=" + i;
-                        dw += "&BR=" + ei[i].Brightness;
-                        dw += "&CT=" + ei[i].Contrast;
-                        dw += "&ZM=" + ei[i].ZoomMagnification;
-                        dw += "&ZX=" + ei[i].ZoomBaseX;
-                        dw += "&ZY=" + ei[i].ZoomBaseY;
-                        dw += ":";
+                        displayInfo += "PIC=" + i;
+                        displayInfo += "&BR=" + effects[i].Brightness;
+                        displayInfo += "&CT=" + effects[i].Contrast;
+                        displayInfo += "&ZM=" + effects[i].ZoomMagnification;
+                        displayInfo += "&ZX=" + effects[i].ZoomBaseX;
+                        displayInfo += "&ZY=" + effects[i].ZoomBaseY;
+                        displayInfo += ":";
                     }
                 }
             }
             // Entries are joined with ":", so the trailing separator left by the last entry is
             // removed.
-            if (dw.Length > 0)
+            if (displayInfo.Length > 0)
             {
-                if (dw.Substring(dw.Length - 1, 1) == ":")
+                if (displayInfo.Substring(displayInfo.Length - 1, 1) == ":")
                 {
-                    dw = dw.Substring(0, dw.Length - 1);
+                    displayInfo = displayInfo.Substring(0, displayInfo.Length - 1);
                 }
             }
 
             // The INI value format is type,cameraList,name[,display]. Because the name is a field
             // inside this comma-separated value, a comma typed in the name would shift the fields.
-            string w = mwType + "," + cameraList; //モードとマルチウィンドウのみ
-            w = w + "," + mwName;
-            if (dw.Length > 0)
+            string iniValue = mwType + "," + cameraList; //モードとマルチウィンドウのみ
+            iniValue = iniValue + "," + mwName;
+            if (displayInfo.Length > 0)
             {
-                w = w + "," + dw; // ディスプレイ情報
+                iniValue = iniValue + "," + displayInfo; // ディスプレイ情報
             }
             // The INI key is zero-based (MULTIWINDOW0...), while the list label shows n+1.
-            iniSub["MULTIWINDOW", "MULTIWINDOW" + n] = w;
+            iniSub["MULTIWINDOW", "MULTIWINDOW" + n] = iniValue;
 
 
             string s0;
