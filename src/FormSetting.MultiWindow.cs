@@ -636,7 +636,7 @@ namespace ElveLia
             if (listBoxMultiWindow.SelectedIndex < 0) { return; }
 
             //選択されているアイテムのインデックスを取得
-            int prev_index = listBoxMultiWindow.SelectedIndex;
+            int index = listBoxMultiWindow.SelectedIndex;
 
             //削除したCS_MultiWindow型クラス変数配列の要素をデフォルトにする
             //  1.フォーム領域クリア
@@ -646,31 +646,29 @@ namespace ElveLia
             textBoxCamIdList.Text = "";
             // Clearing the type marks the slot as unused; other code treats an empty or null type
             // as "not registered".
-            GlobalVar.MultiWindowList[prev_index].MultiWindowType = "";
-            GlobalVar.MultiWindowList[prev_index].CameraList = "";
-            GlobalVar.MultiWindowList[prev_index].Name = "";
+            GlobalVar.MultiWindowList[index].MultiWindowType = "";
+            GlobalVar.MultiWindowList[index].CameraList = "";
+            GlobalVar.MultiWindowList[index].Name = "";
 
-            int mwPos = prev_index;
             for (int i = 0; i < GlobalVar.PicBoxMax; i++)
             {
-                int camPos = i;
-                GlobalVar.MultiWindowList[mwPos].ImageEffect[camPos].Brightness = 0;
-                GlobalVar.MultiWindowList[mwPos].ImageEffect[camPos].Contrast = 0;
-                GlobalVar.MultiWindowList[mwPos].ImageEffect[camPos].ZoomMagnification = 0;
-                GlobalVar.MultiWindowList[mwPos].ImageEffect[camPos].ZoomBaseX = 0;
-                GlobalVar.MultiWindowList[mwPos].ImageEffect[camPos].ZoomBaseY = 0;
+                GlobalVar.MultiWindowList[index].ImageEffect[i].Brightness = 0;
+                GlobalVar.MultiWindowList[index].ImageEffect[i].Contrast = 0;
+                GlobalVar.MultiWindowList[index].ImageEffect[i].ZoomMagnification = 0;
+                GlobalVar.MultiWindowList[index].ImageEffect[i].ZoomBaseX = 0;
+                GlobalVar.MultiWindowList[index].ImageEffect[i].ZoomBaseY = 0;
             }
 
             //設定ファイルの該当エントリを空にする
-            iniSub["MULTIWINDOW", "MULTIWINDOW" + mwPos] = "";
+            iniSub["MULTIWINDOW", "MULTIWINDOW" + index] = "";
 
             //編集したリストエントリを編集結果出力領域に再組み立て
-            string mwKey = "<" + ((mwPos + 1)).ToString("00") + "> ";
+            string mwKey = "<" + ((index + 1)).ToString("00") + "> ";
             string mwValue = "（未登録）";
-            listBoxMultiWindow.Items[mwPos] = mwKey + mwValue;
+            listBoxMultiWindow.Items[index] = mwKey + mwValue;
 
             // If the removed slot is the one shown in the main view, that view is cleared too.
-            if (FM.selectedMultiWindow == prev_index)
+            if (FM.selectedMultiWindow == index)
             {
                 FM.ChangeMultiWindow("", "");
             }
@@ -779,11 +777,11 @@ namespace ElveLia
             // skipped.
             int mw_id = listBoxSeqMultiWindow.SelectedIndex + 1;
             if (mw_id < 1) { return; }
-            int msgval;
+            int parsedSec;
             int nextSec;
-            if (int.TryParse(textBoxSeqSec.Text, out msgval))
+            if (int.TryParse(textBoxSeqSec.Text, out parsedSec))
             {
-                nextSec = msgval;
+                nextSec = parsedSec;
                 // The step time is clamped to 5 to 60 seconds; for example 3 becomes 5, 90 becomes
                 // 60, and text that is not a number becomes 5.
                 if (nextSec < 5) { nextSec = 5; }
@@ -884,14 +882,14 @@ namespace ElveLia
             // An empty step is not moved, so the blank row stays last.
             if (GlobalVar.SeqList[index].SeqSec == 0) { return; }
 
-            int gMultiWindowIndex = GlobalVar.SeqList[index-1].MultiWindowIndex;
-            int gSeqSec = GlobalVar.SeqList[index-1].SeqSec;
+            int tmpMultiWindowIndex = GlobalVar.SeqList[index-1].MultiWindowIndex;
+            int tmpSeqSec = GlobalVar.SeqList[index-1].SeqSec;
 
             GlobalVar.SeqList[index-1].MultiWindowIndex = GlobalVar.SeqList[index].MultiWindowIndex;
             GlobalVar.SeqList[index-1].SeqSec = GlobalVar.SeqList[index].SeqSec;
 
-            GlobalVar.SeqList[index].MultiWindowIndex = gMultiWindowIndex;
-            GlobalVar.SeqList[index].SeqSec = gSeqSec;
+            GlobalVar.SeqList[index].MultiWindowIndex = tmpMultiWindowIndex;
+            GlobalVar.SeqList[index].SeqSec = tmpSeqSec;
 
             // Only the two shown rows are swapped instead of rebuilding the list, since their text
             // depends only on their own step.
@@ -915,14 +913,14 @@ namespace ElveLia
             // A filled step is never swapped with the blank row below it, so no gap opens.
             if (GlobalVar.SeqList[index+1].SeqSec == 0) { return; }
 
-            int gMultiWindowIndex = GlobalVar.SeqList[index].MultiWindowIndex;
-            int gSeqSec = GlobalVar.SeqList[index].SeqSec;
+            int tmpMultiWindowIndex = GlobalVar.SeqList[index].MultiWindowIndex;
+            int tmpSeqSec = GlobalVar.SeqList[index].SeqSec;
 
             GlobalVar.SeqList[index].MultiWindowIndex = GlobalVar.SeqList[index+1].MultiWindowIndex;
             GlobalVar.SeqList[index].SeqSec = GlobalVar.SeqList[index + 1].SeqSec;
 
-            GlobalVar.SeqList[index + 1].MultiWindowIndex = gMultiWindowIndex;
-            GlobalVar.SeqList[index + 1].SeqSec = gSeqSec;
+            GlobalVar.SeqList[index + 1].MultiWindowIndex = tmpMultiWindowIndex;
+            GlobalVar.SeqList[index + 1].SeqSec = tmpSeqSec;
 
             string a = listBoxSeqList.Items[index].ToString();
             string b = listBoxSeqList.Items[index+1].ToString();

@@ -123,17 +123,17 @@ namespace ElveLia
         private void ButtonOpenCustomButtonIniFile_Click(object sender, EventArgs e)
         {
             //設定ファイルがない場合
-            string customBtn1Path = iniPath + @"\custom_button.ini";
+            string customButtonIniPath = iniPath + @"\custom_button.ini";
             // The file is restored from the embedded resource only when it is missing. A write
             // failure is ignored and the open below is still tried.
-            if (!File.Exists(customBtn1Path))
+            if (!File.Exists(customButtonIniPath))
             {
                 //ソースにバックアップしてあるファイルを復元
                 string iniSource = Properties.Resources.custom_button;
 
                 try
                 {
-                    using (StreamWriter sw = new StreamWriter(customBtn1Path, false, Encoding.GetEncoding("shift-jis")))
+                    using (StreamWriter sw = new StreamWriter(customButtonIniPath, false, Encoding.GetEncoding("shift-jis")))
                     {
                         sw.Write(iniSource);
                     }
@@ -146,7 +146,7 @@ namespace ElveLia
             {
                 // Opens the file with the program the shell associates with .ini. Failure is
                 // silent.
-                Process.Start(customBtn1Path);
+                Process.Start(customButtonIniPath);
             }
             catch (Exception)
             {

@@ -527,46 +527,46 @@ namespace ElveLia
                 // Fields are joined as NAME=value& pairs in one string. A value containing '&' or
                 // '=' would be read back split differently, which is why SaveData strips some
                 // characters from user input first.
-                string section = "CAM" + i;
-                string target = "";
-                target += "CAMTYPE=" + GlobalVar.CamList[i].CamType + "&";
-                target += "URL=" + GlobalVar.CamList[i].URL + "&";
-                target += "PORT=" + GlobalVar.CamList[i].Port + "&";
-                target += "RES=" + GlobalVar.CamList[i].Res + "&";
-                target += "RES2=" + GlobalVar.CamList[i].Res2 + "&";
-                target += "FPS=" + GlobalVar.CamList[i].Fps + "&";
-                target += "FPS2=" + GlobalVar.CamList[i].Fps2 + "&";
-                target += "STREAM=" + GlobalVar.CamList[i].Stream + "&";
-                target += "STREAM2=" + GlobalVar.CamList[i].Stream2 + "&";
-                target += "CODEC=" + GlobalVar.CamList[i].Codec + "&";
-                target += "CODEC2=" + GlobalVar.CamList[i].Codec2 + "&";
-                target += "RTSP=" + GlobalVar.CamList[i].Rtsp + "&";
-                target += "PORTRTSP=" + GlobalVar.CamList[i].PortRtsp + "&";
-                target += "USER=" + GlobalVar.CamList[i].User + "&";
-                iniSubCamList["GENERAL", section] = target;
+                string key = "CAM" + i;
+                string value = "";
+                value += "CAMTYPE=" + GlobalVar.CamList[i].CamType + "&";
+                value += "URL=" + GlobalVar.CamList[i].URL + "&";
+                value += "PORT=" + GlobalVar.CamList[i].Port + "&";
+                value += "RES=" + GlobalVar.CamList[i].Res + "&";
+                value += "RES2=" + GlobalVar.CamList[i].Res2 + "&";
+                value += "FPS=" + GlobalVar.CamList[i].Fps + "&";
+                value += "FPS2=" + GlobalVar.CamList[i].Fps2 + "&";
+                value += "STREAM=" + GlobalVar.CamList[i].Stream + "&";
+                value += "STREAM2=" + GlobalVar.CamList[i].Stream2 + "&";
+                value += "CODEC=" + GlobalVar.CamList[i].Codec + "&";
+                value += "CODEC2=" + GlobalVar.CamList[i].Codec2 + "&";
+                value += "RTSP=" + GlobalVar.CamList[i].Rtsp + "&";
+                value += "PORTRTSP=" + GlobalVar.CamList[i].PortRtsp + "&";
+                value += "USER=" + GlobalVar.CamList[i].User + "&";
+                iniSubCamList["GENERAL", key] = value;
 
-                section = "CAM" + i + "PASS";
+                key = "CAM" + i + "PASS";
                 // The password is stored encrypted as Base64. An empty password is written as an
                 // empty value, so a blank entry is never encrypted. Pass must not be null, or its
                 // Length check throws.
-                target = CryptoSub.EncryptToBase64(GlobalVar.CamList[i].Pass);
+                value = CryptoSub.EncryptToBase64(GlobalVar.CamList[i].Pass);
                 if (GlobalVar.CamList[i].Pass.Length == 0)
                 {
-                    target = "";
+                    value = "";
                 }
-                iniSubCamList["GENERAL", section] = target;
+                iniSubCamList["GENERAL", key] = value;
 
-                section = "CAM" + i + "TITLE";
-                target = GlobalVar.CamList[i].Title;
-                iniSubCamList["GENERAL", section] = target;
+                key = "CAM" + i + "TITLE";
+                value = GlobalVar.CamList[i].Title;
+                iniSubCamList["GENERAL", key] = value;
 
-                section = "CAM" + i + "CGI";
-                target = GlobalVar.CamList[i].CGI;
-                iniSubCamList["GENERAL", section] = target;
+                key = "CAM" + i + "CGI";
+                value = GlobalVar.CamList[i].CGI;
+                iniSubCamList["GENERAL", key] = value;
 
-                section = "CAM" + i + "CGI2";
-                target = GlobalVar.CamList[i].CGI2;
-                iniSubCamList["GENERAL", section] = target;
+                key = "CAM" + i + "CGI2";
+                value = GlobalVar.CamList[i].CGI2;
+                iniSubCamList["GENERAL", key] = value;
             }
         }
 
@@ -916,29 +916,29 @@ namespace ElveLia
         /// </summary>
         private void DisplayCamButton()
         {
-            int i = selectedCamID - 4;
-            if (i + camButtonMax - 1 > GlobalVar.CamMax)
+            int firstCamID = selectedCamID - 4;
+            if (firstCamID + camButtonMax - 1 > GlobalVar.CamMax)
             {
-                i = GlobalVar.CamMax - camButtonMax + 1;
+                firstCamID = GlobalVar.CamMax - camButtonMax + 1;
                 // When there are fewer cameras than buttons, the window starts at 1 and the
                 // surplus buttons are hidden below.
-                if (i < 1)
+                if (firstCamID < 1)
                 {
-                    i = 1;
+                    firstCamID = 1;
                 }
             }
-            if (i < 1)
+            if (firstCamID < 1)
             {
-                i = 1;
+                firstCamID = 1;
             }
             for (int j = 0; j < camButtonMax; j++)
             {
-                int d = i + j;
-                if (d <= GlobalVar.CamMax)
+                int camID = firstCamID + j;
+                if (camID <= GlobalVar.CamMax)
                 {
-                    buttonsCam[j].Text = d.ToString();
+                    buttonsCam[j].Text = camID.ToString();
                     // Three-digit numbers get a smaller font so they fit on the same button size.
-                    if (d < 100)
+                    if (camID < 100)
                     {
                         buttonsCam[j].Font = new Font("MS UI Gothic", 12f, FontStyle.Bold);
                     }
@@ -946,7 +946,7 @@ namespace ElveLia
                     {
                         buttonsCam[j].Font = new Font("MS UI Gothic", 9f, FontStyle.Bold);
                     }
-                    if (d == selectedCamID)
+                    if (camID == selectedCamID)
                     {
                         buttonsCam[j].BackColor = Color.LightSkyBlue;
                     }
@@ -956,7 +956,7 @@ namespace ElveLia
                         // when the slot is empty. This lets the user see which cameras are
                         // configured.
                         buttonsCam[j].BackColor = Color.WhiteSmoke;
-                        if (GlobalVar.CamList[d].URL != null && GlobalVar.CamList[d].URL.Length > 0)
+                        if (GlobalVar.CamList[camID].URL != null && GlobalVar.CamList[camID].URL.Length > 0)
                         {
                             buttonsCam[j].BackColor = Color.White;
                         }
