@@ -114,8 +114,8 @@ namespace ElveLia
             FM.panelMultiWindowList.Visible = false;
 
             //設定画面の表示位置を設定するため、メインフォームの位置を取得
-            this.Left = FM.Left + (int)(FM.Width / 10);
-            this.Top = FM.Top + (int)(FM.Height / 10);            
+            this.Left = FM.Left + FM.Width / 10;
+            this.Top = FM.Top + FM.Height / 10;            
             
             //マルチウィンドウ表示カメラ設定タブ
 
@@ -484,66 +484,65 @@ namespace ElveLia
             if (sourceCamID > 0)
             {
                 //指定のカメラの情報で画面を更新
-                int camIDx = sourceCamID;
-                comboBoxCamType.Text = GlobalVar.CamList[camIDx].CamType;
-                textBoxURL.Text = GlobalVar.CamList[camIDx].URL;
-                textBoxPort.Text = GlobalVar.CamList[camIDx].Port;
-                textBoxTitle.Text = GlobalVar.CamList[camIDx].Title;
+                comboBoxCamType.Text = GlobalVar.CamList[sourceCamID].CamType;
+                textBoxURL.Text = GlobalVar.CamList[sourceCamID].URL;
+                textBoxPort.Text = GlobalVar.CamList[sourceCamID].Port;
+                textBoxTitle.Text = GlobalVar.CamList[sourceCamID].Title;
 
-                comboBoxRes.Text = GlobalVar.CamList[camIDx].Res;
-                textBoxFps.Text = GlobalVar.CamList[camIDx].Fps;
-                textBoxStream.Text = GlobalVar.CamList[camIDx].Stream;
-                if (GlobalVar.CamList[camIDx].Codec == "MJPEG")
+                comboBoxRes.Text = GlobalVar.CamList[sourceCamID].Res;
+                textBoxFps.Text = GlobalVar.CamList[sourceCamID].Fps;
+                textBoxStream.Text = GlobalVar.CamList[sourceCamID].Stream;
+                if (GlobalVar.CamList[sourceCamID].Codec == "MJPEG")
                 {
                     radioButtonCodec1_1.Checked = true;
                 }
-                else if (GlobalVar.CamList[camIDx].Codec == "H.264")
+                else if (GlobalVar.CamList[sourceCamID].Codec == "H.264")
                 {
                     radioButtonCodec1_2.Checked = true;
                 }
-                else if (GlobalVar.CamList[camIDx].Codec == "H.265")
+                else if (GlobalVar.CamList[sourceCamID].Codec == "H.265")
                 {
                     radioButtonCodec1_3.Checked = true;
                 }
 
-                if (GlobalVar.CamList[camIDx].Rtsp == "TCP")
+                if (GlobalVar.CamList[sourceCamID].Rtsp == "TCP")
                 {
                     radioButtonRtsp1.Checked = true;
                 }
-                else if (GlobalVar.CamList[camIDx].Rtsp == "UDP")
+                else if (GlobalVar.CamList[sourceCamID].Rtsp == "UDP")
                 {
                     radioButtonRtsp2.Checked = true;
                 }
-                else if (GlobalVar.CamList[camIDx].Rtsp == "UDP_MULTICAST")
+                else if (GlobalVar.CamList[sourceCamID].Rtsp == "UDP_MULTICAST")
                 {
                     radioButtonRtsp3.Checked = true;
                 }
-                else if (GlobalVar.CamList[camIDx].Rtsp == "HTTP")
+                else if (GlobalVar.CamList[sourceCamID].Rtsp == "HTTP")
                 {
                     radioButtonRtsp4.Checked = true;
                 }
-                textBoxPortRtsp.Text = GlobalVar.CamList[camIDx].PortRtsp;
+                textBoxPortRtsp.Text = GlobalVar.CamList[sourceCamID].PortRtsp;
 
-                comboBoxRes2.Text = GlobalVar.CamList[camIDx].Res2;
-                textBoxFps2.Text = GlobalVar.CamList[camIDx].Fps2;
-                textBoxStream2.Text = GlobalVar.CamList[camIDx].Stream2;
-                if (GlobalVar.CamList[camIDx].Codec2 == "MJPEG")
+                comboBoxRes2.Text = GlobalVar.CamList[sourceCamID].Res2;
+                textBoxFps2.Text = GlobalVar.CamList[sourceCamID].Fps2;
+                textBoxStream2.Text = GlobalVar.CamList[sourceCamID].Stream2;
+                if (GlobalVar.CamList[sourceCamID].Codec2 == "MJPEG")
                 {
                     radioButtonCodec2_1.Checked = true;
                 }
-                else if (GlobalVar.CamList[camIDx].Codec2 == "H.264")
+                else if (GlobalVar.CamList[sourceCamID].Codec2 == "H.264")
                 {
                     radioButtonCodec2_2.Checked = true;
                 }
-                else if (GlobalVar.CamList[camIDx].Codec2 == "H.265")
+                else if (GlobalVar.CamList[sourceCamID].Codec2 == "H.265")
                 {
                     radioButtonCodec2_3.Checked = true;
                 }
 
-                textBoxUser.Text = GlobalVar.CamList[camIDx].User;
-                textBoxPass.Text = GlobalVar.CamList[camIDx].Pass;
-                textBoxCGI.Text = GlobalVar.CamList[camIDx].CGI;
-                textBoxCGI2.Text = GlobalVar.CamList[camIDx].CGI2;
+                textBoxUser.Text = GlobalVar.CamList[sourceCamID].User;
+                textBoxPass.Text = GlobalVar.CamList[sourceCamID].Pass;
+                textBoxCGI.Text = GlobalVar.CamList[sourceCamID].CGI;
+                textBoxCGI2.Text = GlobalVar.CamList[sourceCamID].CGI2;
             }
             else
             {
@@ -593,7 +592,6 @@ namespace ElveLia
         private void ButtonCopy_Click(object sender, EventArgs e)
         {
             //選択中カメラ情報をクリップボードにコピーする
-            int iNow = this.selectedCamID;
             string crlf = "\r\n";
             // Codec, Rtsp and Codec2 come from the stored camera entry, not from the radio
             // buttons, so unsaved radio changes are not copied. The password is encrypted so the
@@ -608,13 +606,13 @@ namespace ElveLia
             "Res," + comboBoxRes.Text + crlf +
             "Fps," + textBoxFps.Text + crlf +
             "Stream," + textBoxStream.Text + crlf +
-            "Codec," + GlobalVar.CamList[iNow].Codec + crlf +
-            "Rtsp," + GlobalVar.CamList[iNow].Rtsp + crlf +
+            "Codec," + GlobalVar.CamList[this.selectedCamID].Codec + crlf +
+            "Rtsp," + GlobalVar.CamList[this.selectedCamID].Rtsp + crlf +
             "PortRtsp," + textBoxPortRtsp.Text + crlf +
             "Res2," + comboBoxRes2.Text + crlf +
             "Fps2," + textBoxFps2.Text + crlf +
             "Stream2," + textBoxStream2.Text + crlf +
-            "Codec2," + GlobalVar.CamList[iNow].Codec2 + crlf +
+            "Codec2," + GlobalVar.CamList[this.selectedCamID].Codec2 + crlf +
             "User," + textBoxUser.Text + crlf +
             "Pass," + CryptoSub.EncryptToBase64(textBoxPass.Text) + crlf +
             "CGI," + textBoxCGI.Text + crlf +

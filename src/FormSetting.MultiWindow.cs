@@ -341,10 +341,10 @@ namespace ElveLia
 
                 for (int i = 0; i < size; i++)
                 {
-                    int xPos = (int)((float)x[i] * itemW);
-                    int yPos = (int)((float)y[i] * itemH);
+                    int xPos = (int)(x[i] * itemW);
+                    int yPos = (int)(y[i] * itemH);
                     // カメラ外枠を描画
-                    grp.DrawRectangle(pen1, (float)xPos, yPos, itemW * w[i] - 1, itemH * h[i] - 1);
+                    grp.DrawRectangle(pen1, xPos, yPos, itemW * w[i] - 1, itemH * h[i] - 1);
                     //カメラ添字（置換されるが、一応描画しておく）
                     grp.DrawString((i+1).ToString(), font, Brushes.Blue, xPos, yPos);
                 } //end size
@@ -352,8 +352,8 @@ namespace ElveLia
                 /*** カメラIDテキストボックス表示 ***/
                 for (int i = 0; i < GlobalVar.PicBoxMax; i++)
                 {
-                    int xPos = (int)((float)x[i] * itemW);
-                    int yPos = (int)((float)y[i] * itemH);
+                    int xPos = (int)(x[i] * itemW);
+                    int yPos = (int)(y[i] * itemH);
                     // Boxes scale with cell width, for example itemW 100 gives a 30 pixel font, a
                     // box 50 wide and 36 high.
                     fontSize = (int)(itemW * w[i] * 0.3);
@@ -376,7 +376,7 @@ namespace ElveLia
                         textBoxCamID[i].Size = new Size(boxW, boxH);
                         // The box is centred horizontally in the cell and set a little below its
                         // vertical middle.
-                        textBoxCamID[i].Location = new Point((int)(xPos +boxW / 2), (int)(yPos + (itemH * h[i] - boxH )*0.6f));
+                        textBoxCamID[i].Location = new Point(xPos +boxW / 2, (int)(yPos + (itemH * h[i] - boxH )*0.6f));
                         if (textBoxCamID[i].Font.Size != fontSize) { textBoxCamID[i].Font = new Font("MS UI Gothic", fontSize, GraphicsUnit.Pixel); }
                         textBoxCamID[i].Visible = true;
                         textBoxCamID[i].BackColor = Color.White;
@@ -394,8 +394,8 @@ namespace ElveLia
                 dragTargtID = -1;
                 for (int i = 0; i < size; i++)
                 {
-                    int xPos1 = (int)((float)x[i] * itemW);
-                    int yPos1 = (int)((float)y[i] * itemH);
+                    int xPos1 = (int)(x[i] * itemW);
+                    int yPos1 = (int)(y[i] * itemH);
                     int xPos2 = xPos1 + (int)(itemW * w[i]);
                     int yPos2 = yPos1 + (int)(itemH * h[i]);
                     if (xPos1 < mX && mX < xPos2 && yPos1 < mY && mY < yPos2)
@@ -428,7 +428,7 @@ namespace ElveLia
 
         //マルチウィンドウ登録リストボックスの選択アイテム変更イベントハンドラ
         private void ListBoxMultiWindow_SelectedIndexChanged(
-            System.Object sender, EventArgs e)
+            object sender, EventArgs e)
         {
             //選択されているアイテムのインデックスを取得
             int index = listBoxMultiWindow.SelectedIndex;
@@ -469,7 +469,7 @@ namespace ElveLia
 
         //マルチウィンドウ形状リストボックスの選択アイテム変更イベントハンドラ
         private void ListViewMwType_SelectedIndexChanged(
-            System.Object sender, EventArgs e)
+            object sender, EventArgs e)
         {
             int index = 0;
             // This event also fires when the selection is cleared, with no item selected; that
@@ -495,7 +495,7 @@ namespace ElveLia
                 }
             }
         } //END-ListViewMwType_SelectedIndexChanged()
-        private void ListBoxCam_MouseDown(System.Object sender, MouseEventArgs e)
+        private void ListBoxCam_MouseDown(object sender, MouseEventArgs e)
         {
             //マウスの左ボタンが押されたとき
             if (e.Button == MouseButtons.Left)
@@ -514,12 +514,12 @@ namespace ElveLia
             }
         } //END-ListBoxCam_MouseDown()
 
-        private void ListBoxCam_MouseUp(System.Object sender, MouseEventArgs e)
+        private void ListBoxCam_MouseUp(object sender, MouseEventArgs e)
         {
             mouseDownPoint = Point.Empty;
         } //END-ListBoxCam_MouseUp()
 
-        private void ListBoxCam_MouseMove(System.Object sender, MouseEventArgs e)
+        private void ListBoxCam_MouseMove(object sender, MouseEventArgs e)
         {
             // Point.Empty works as "no pending drag", so a press exactly at the list's 0,0 point
             // cannot start one.
@@ -553,7 +553,7 @@ namespace ElveLia
             }
         } //END-ListBoxCam_MouseMove()
 
-        private void PictureBoxMwThumbnail_DragOver(System.Object sender, DragEventArgs e)
+        private void PictureBoxMwThumbnail_DragOver(object sender, DragEventArgs e)
         {
             //ドラッグされているデータが文字列か調べる
             if (e.Data.GetDataPresent(typeof(string)))
@@ -583,7 +583,7 @@ namespace ElveLia
 
         } //END-PictureBoxMwThumbnail_DragOver()
 
-        private void PictureBoxMwThumbnail_DragLeave(System.Object sender, EventArgs e)
+        private void PictureBoxMwThumbnail_DragLeave(object sender, EventArgs e)
         {
             string type = textBoxMwType.Text;
             if (type != "")
@@ -594,7 +594,7 @@ namespace ElveLia
             }
         } //END-PictureBoxMwThumbnail_DragLeave()
 
-        private void PictureBoxMwThumbnail_DragDrop(System.Object sender, DragEventArgs e)
+        private void PictureBoxMwThumbnail_DragDrop(object sender, DragEventArgs e)
         {
             //ドラッグされたデータが文字列か調べる
             if (e.Data.GetDataPresent(typeof(string)) && dragTargtID >= 0)
@@ -630,7 +630,7 @@ namespace ElveLia
 
         //マルチウィンドウ登録リストエントリ　解除ボタンプレスイベントハンドラ
         private void ButtonRemoveMultiWindow_Click(
-            System.Object sender, EventArgs e)
+            object sender, EventArgs e)
         {
             //選択されているアイテムが無ければ何もしないで戻る
             if (listBoxMultiWindow.SelectedIndex < 0) { return; }
@@ -663,7 +663,7 @@ namespace ElveLia
             iniSub["MULTIWINDOW", "MULTIWINDOW" + index] = "";
 
             //編集したリストエントリを編集結果出力領域に再組み立て
-            string mwKey = "<" + ((index + 1)).ToString("00") + "> ";
+            string mwKey = "<" + (index + 1).ToString("00") + "> ";
             string mwValue = "（未登録）";
             listBoxMultiWindow.Items[index] = mwKey + mwValue;
 
@@ -674,7 +674,7 @@ namespace ElveLia
             }
         } //END-ButtonRemoveMultiWindow_Click()
 
-        private void ButtonUp_Click(System.Object sender, EventArgs e)
+        private void ButtonUp_Click(object sender, EventArgs e)
         {
             //選択されているアイテムのインデックスを取得
             int index = listBoxMultiWindow.SelectedIndex;
@@ -683,9 +683,9 @@ namespace ElveLia
             // Moving is done by swapping the raw INI entries and reloading, so every stored field
             // of a layout moves with it.
             string iniUp = iniSub["MULTIWINDOW", "MULTIWINDOW" + (index - 1)];
-            string iniDown = iniSub["MULTIWINDOW", "MULTIWINDOW" + (index + 0)];
+            string iniDown = iniSub["MULTIWINDOW", "MULTIWINDOW" + index];
             iniSub["MULTIWINDOW", "MULTIWINDOW" + (index - 1)] = iniDown;
-            iniSub["MULTIWINDOW", "MULTIWINDOW" + (index + 0)] = iniUp;
+            iniSub["MULTIWINDOW", "MULTIWINDOW" + index] = iniUp;
 
             // The reload must come before the labels are rebuilt, because they read from the
             // reloaded MultiWindowList.
@@ -693,7 +693,7 @@ namespace ElveLia
 
             for (int i = index - 1; i <= index; i++) {
                 //編集したリストエントリを編集結果出力領域に再組み立て
-                string mwKey = "<" + ((i + 1)).ToString("00") + "> ";
+                string mwKey = "<" + (i + 1).ToString("00") + "> ";
                 // The type is padded to 5 characters and the name to 24 bytes so columns line up
                 // in the list.
                 string mwValue = string.Format("{0,-5}", GlobalVar.MultiWindowList[i].MultiWindowType)
@@ -707,7 +707,7 @@ namespace ElveLia
 
         } //END-buttonUp_Click()
 
-        private void ButtonDown_Click(System.Object sender, EventArgs e)
+        private void ButtonDown_Click(object sender, EventArgs e)
         {
             //選択されているアイテムのインデックスを取得
             int index = listBoxMultiWindow.SelectedIndex;
@@ -715,9 +715,9 @@ namespace ElveLia
             // The last slot has nothing below it to swap with.
             if (index >= GlobalVar.MultiWindowMax - 1) { return; }//最後の枠は変更できない。
 
-            string iniUp = iniSub["MULTIWINDOW", "MULTIWINDOW" + (index + 0)];
+            string iniUp = iniSub["MULTIWINDOW", "MULTIWINDOW" + index];
             string iniDown = iniSub["MULTIWINDOW", "MULTIWINDOW" + (index + 1)];
-            iniSub["MULTIWINDOW", "MULTIWINDOW" + (index + 0)] = iniDown;
+            iniSub["MULTIWINDOW", "MULTIWINDOW" + index] = iniDown;
             iniSub["MULTIWINDOW", "MULTIWINDOW" + (index + 1)] = iniUp;
 
             FM.formMainProc.LoadIniMultiWindow();
@@ -725,7 +725,7 @@ namespace ElveLia
             for (int i = index; i <= index + 1; i++)
             {
                 //編集したリストエントリを編集結果出力領域に再組み立て
-                string mwKey = "<" + ((i + 1)).ToString("00") + "> ";
+                string mwKey = "<" + (i + 1).ToString("00") + "> ";
                 string mwValue = string.Format("{0,-5}", GlobalVar.MultiWindowList[i].MultiWindowType)
                     + GlobalVar.PaddingInBytes(GlobalVar.MultiWindowList[i].Name, 24);
                 if (GlobalVar.MultiWindowList[i].MultiWindowType == null || GlobalVar.MultiWindowList[i].MultiWindowType == "")
@@ -807,7 +807,7 @@ namespace ElveLia
                 {
                     int idx = GlobalVar.SeqList[i].MultiWindowIndex - 1;
                     string mwVal = GlobalVar.SeqList[i].SeqSec.ToString() + "秒 ";
-                    mwVal = mwVal + "<" + ((idx+1)).ToString() + "> "
+                    mwVal = mwVal + "<" + (idx+1).ToString() + "> "
                         + GlobalVar.MultiWindowList[idx].MultiWindowType + " " + GlobalVar.MultiWindowList[idx].Name;
                     listBoxSeqList.Items.Add(mwVal);
                 }
@@ -858,7 +858,7 @@ namespace ElveLia
                 {
                     int idx = GlobalVar.SeqList[i].MultiWindowIndex - 1;
                     string mwVal = GlobalVar.SeqList[i].SeqSec.ToString() + "秒 ";
-                    mwVal = mwVal + "<" + ((idx + 1)).ToString() + "> "
+                    mwVal = mwVal + "<" + (idx + 1).ToString() + "> "
                         + GlobalVar.MultiWindowList[idx].MultiWindowType + " "
                         + GlobalVar.MultiWindowList[idx].Name;
                     listBoxSeqList.Items.Add(mwVal);
@@ -875,7 +875,7 @@ namespace ElveLia
         } //END-ButtonRemoveSeq_Click()
 
 
-        private void ButtonSeqUp_Click(System.Object sender, EventArgs e)
+        private void ButtonSeqUp_Click(object sender, EventArgs e)
         {
             int index = listBoxSeqList.SelectedIndex;
             if (index < 1) { return; }
@@ -903,7 +903,7 @@ namespace ElveLia
 
         } //END-buttonUp_Click()
 
-        private void ButtonSeqDown_Click(System.Object sender, EventArgs e)
+        private void ButtonSeqDown_Click(object sender, EventArgs e)
         {
             //選択されているアイテムのインデックスを取得
             int index = listBoxSeqList.SelectedIndex;
