@@ -32,7 +32,7 @@ namespace ElveLia
 
             // buttonsCam is sized by CamMaxMax, so camButtonMax is capped to keep the loop inside
             // the array.
-            if (camButtonMax > GlobalVar.CamMaxMax) { camButtonMax = GlobalVar.CamMaxMax; };
+            if (camButtonMax > GlobalVar.CamMaxMax) { camButtonMax = GlobalVar.CamMaxMax; }
 
             //今回はカメラ台数分のボタンを動的に作成し、リスナーも割り当てる
             int w = (int)(this.Width*0.055f);

@@ -158,9 +158,6 @@ namespace ElveLia
             Pen pen1 = new Pen(Color.Black, 1);
             int fontSize = (int)(itemW * 0.2);
             Font font = new System.Drawing.Font("MS UI Gothic", fontSize, GraphicsUnit.Pixel);
-            StringFormat stringFormat = new StringFormat();
-            stringFormat.LineAlignment = StringAlignment.Center;
-            stringFormat.Alignment = StringAlignment.Center;
             String[] camIdList = textBoxCamIdList.Text.Split('-');
             
             if (type == "Free")
@@ -405,8 +402,6 @@ namespace ElveLia
                         fontSize = (int)(itemW * 0.2);
                         font.Dispose();
                         font = new Font("MS UI Gothic", fontSize, GraphicsUnit.Pixel);
-                        xPos1 = (int)((float)x[i] * itemW);
-                        yPos1 = (int)((float)y[i] * itemH);
                         // The highlight is inset by one pixel so the cell border drawn earlier
                         // stays visible.
                         grp2.FillRectangle(Brushes.AliceBlue, xPos1 + 1, yPos1 + 1, (itemW * w[i] - 2), (itemH * h[i] -2));
@@ -423,7 +418,6 @@ namespace ElveLia
             font.Dispose();
             grp.Dispose();
             pen1.Dispose();
-            stringFormat.Dispose();
         }
 
         //マルチウィンドウ登録リストボックスの選択アイテム変更イベントハンドラ
@@ -599,8 +593,6 @@ namespace ElveLia
             //ドラッグされたデータが文字列か調べる
             if (e.Data.GetDataPresent(typeof(string)) && dragTargtID >= 0)
             {
-                //送信元のPictureBoxを取得
-                PictureBox pic = (PictureBox)sender;
                 //ドロップされたデータ(文字列)を取得
                 string droppedText = (string)e.Data.GetData(typeof(string));
                 // List items start with "[id]"; text without a ']' is taken whole.

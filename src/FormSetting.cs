@@ -432,7 +432,6 @@ namespace ElveLia
         /// </summary>
         private string GetCamCgi()
         {
-            string cameraType = comboBoxCamType.Text;
             string codecStr = "MJPEG";
             if (radioButtonCodec1_2.Checked)
             {
@@ -457,7 +456,7 @@ namespace ElveLia
                         cgi = GlobalVar.CamTypeList[i].H264CGI;
                         break;
                     }
-                    if (!(codecStr == "H.265"))
+                    if (codecStr != "H.265")
                     {
                         break;
                     }
@@ -474,7 +473,6 @@ namespace ElveLia
         /// </summary>
         private string GetCamCgi2()
         {
-            string cameraType = comboBoxCamType.Text;
             string codecStr = "MJPEG";
             if (radioButtonCodec2_2.Checked)
             {
@@ -499,7 +497,7 @@ namespace ElveLia
                         cgi = GlobalVar.CamTypeList[i].H264CGI;
                         break;
                     }
-                    if (!(codecStr == "H.265"))
+                    if (codecStr != "H.265")
                     {
                         break;
                     }
@@ -753,7 +751,7 @@ namespace ElveLia
             // an empty field leaves the marker in the stored path.
             if (tmpStr.IndexOf("<RES>") > 0 && comboBoxRes.Text.Length > 0)
             {
-                if (comboBoxRes.Text != "" && !(comboBoxRes.Text == "自動"))
+                if (comboBoxRes.Text != "" && comboBoxRes.Text != "自動")
                 {
                     // A resolution entry like "640x480(VGA)" becomes "640x480" before it goes into
                     // the path.
@@ -792,7 +790,7 @@ namespace ElveLia
             tmpStr = GlobalVar.RemoveCtrlCharacter(textBoxCGI2.Text);
             if (tmpStr.IndexOf("<RES>") > 0 && comboBoxRes2.Text.Length > 0)
             {
-                if (comboBoxRes2.Text != "" && !(comboBoxRes2.Text == "自動"))
+                if (comboBoxRes2.Text != "" && comboBoxRes2.Text != "自動")
                 {
                     tmpStr = tmpStr.Replace("<RES>", RemoveParenthesisFromRes(comboBoxRes2.Text));
                 }
