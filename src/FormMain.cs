@@ -1871,8 +1871,8 @@ namespace ElveLia {
 						float edgeY = bY + Math.Sign(bY) * (0.5f / ((float)zoomMagnification + 1));
 						float clampedX = bX;
 						float clampedY = bY;
-						float t2 = ((float)zoomMagnification + 1);
-						float limit = 0.5f + (float)Math.Log10(t2) * 0.2f / t2;
+						float zoomRatio = (float)zoomMagnification + 1;
+						float limit = 0.5f + (float)Math.Log10(zoomRatio) * 0.2f / zoomRatio;
 						if (edgeX > limit) {
 							clampedX = bX - (edgeX - limit);
 						} else if (edgeX < -limit) {
